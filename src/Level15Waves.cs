@@ -46,8 +46,8 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 	{
 		this.sceneManager = ((UnityEngine.GameObject)(UnityEngine.GameObject.Find("PrefabSceneManager")));
 		this.player = ((UnityEngine.GameObject)(UnityEngine.GameObject.Find("FeistyHamsterBase")));
-		this.scriptP = ((scriptPlayer)(((UnityEngine.Component)this.player).GetComponent(typeof(scriptPlayer))));
-		this.scriptSM = ((scriptSceneManager)(((UnityEngine.Component)this.sceneManager).GetComponent(typeof(scriptSceneManager))));
+		this.scriptP = ((scriptPlayer)(this.player.GetComponent(typeof(scriptPlayer))));
+		this.scriptSM = ((scriptSceneManager)(this.sceneManager.GetComponent(typeof(scriptSceneManager))));
 	}
 	public virtual void Start()
 	{
@@ -728,7 +728,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																																					this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyPGO, new UnityEngine.Vector3(0, 0, 70), this.alienDirection.rotation)));
 																																					// Keeps the boss's component so its life can be
 																																					// polled every frame after this.
-																																					this.BunnyP = ((scriptBunnyP)(((UnityEngine.Component)this.spawner).GetComponent(typeof(scriptBunnyP))));
+																																					this.BunnyP = ((scriptBunnyP)(this.spawner.GetComponent(typeof(scriptBunnyP))));
 																																					this.onoffSwitch = false;
 																																				}
 																																			}
