@@ -321,15 +321,20 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in Scripts())
 				if (Runs(mb))
 					Call(mb, "OnGUI");
-			while (doomed.Count > 0) {
-				Object obj = doomed[0];
-				doomed.RemoveAt(0);
-				DestroyNow(obj);
-			}
+			DestroyDoomed();
 			if (nextScene != null) {
 				string name = nextScene;
 				nextScene = null;
 				Load(name);
+			}
+		}
+
+		static void DestroyDoomed()
+		{
+			while (doomed.Count > 0) {
+				Object obj = doomed[0];
+				doomed.RemoveAt(0);
+				DestroyNow(obj);
 			}
 		}
 
@@ -362,6 +367,8 @@ namespace UnityEngine
 			Loader(name);
 			isLoading = false;
 			WakeLoaded();
+			// What the new scene's scripts destroyed while waking goes before its first frame.
+			DestroyDoomed();
 		}
 
 		static void WakeLoaded()
