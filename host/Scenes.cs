@@ -57,12 +57,32 @@ public static class Scenes
 
 		GameObject player = make("FeistyHamsterBase", new[] { typeof(scriptPlayer) });
 		player.layer = 10;
-		player.AddComponent<SphereCollider>();
+		player.AddComponent<SphereCollider>().radius = 2.5f;
+		// The cannon's ball sits ahead of the ship, off until the player arms it.
 		GameObject lightning = Child(player, "Lightnings", typeof(ParticleSystem), typeof(SphereCollider));
 		lightning.layer = 13;
+		lightning.transform.localPosition = new Vector3(0, 0, 7);
 		scriptPlayer scriptP = player.GetComponent<scriptPlayer>();
 		scriptP.lightnings = lightning.GetComponent<ParticleSystem>();
+		scriptP.lightnings.enableEmission = false;
 		scriptP.lightningsCollider = lightning.GetComponent<SphereCollider>();
+		scriptP.lightningsCollider.radius = 5;
+		scriptP.lightningsCollider.enabled = false;
+		// The twin guns' muzzles, and the spread shot's six fanned out to each side.
+		Func<string, float, float, Transform> socket = (socketName, x, yaw) => {
+			Transform t = Child(player, socketName).transform;
+			t.localPosition = new Vector3(x, 0, 2);
+			t.localRotation = Quaternion.Euler(0, yaw, 0);
+			return t;
+		};
+		scriptP.socketProjectileA = socket("socketProjectileA", -2, 0);
+		scriptP.socketProjectileB = socket("socketProjectileB", 2, 0);
+		scriptP.socketSSLA = socket("socketSSLA", -1, -8);
+		scriptP.socketSSLB = socket("socketSSLB", -1.5f, -20);
+		scriptP.socketSSLC = socket("socketSSLC", -2, -32);
+		scriptP.socketSSRA = socket("socketSSRA", 1, 8);
+		scriptP.socketSSRB = socket("socketSSRB", 1.5f, 20);
+		scriptP.socketSSRC = socket("socketSSRC", 2, 32);
 		GameObject magnet = Child(player, "MoneyMagnet", typeof(scriptMoneyMagnet), typeof(SphereCollider));
 		magnet.GetComponent<scriptMoneyMagnet>().sphereCol = magnet.GetComponent<SphereCollider>();
 
@@ -73,7 +93,11 @@ public static class Scenes
 		make("PrefabFlash", new[] { typeof(scriptFlash), typeof(GUITexture) });
 		make("HUD", new[] { typeof(HUD) });
 		make("PauseMenu", new[] { typeof(scriptPause) });
-		make("LevelWaves", new[] { waves });
+		// The waves turn what they spawn by alienDirection: facing down the screen, toward the ship.
+		GameObject wavesObject = make("LevelWaves", new[] { waves });
+		GameObject direction = Child(wavesObject, "alienDirection");
+		direction.transform.rotation = Quaternion.Euler(0, 180, 0);
+		waves.GetField("alienDirection")?.SetValue(wavesObject.GetComponent(waves), direction.transform);
 		make("Dialog", new[] { dialog });
 		GameObject music = make("MusicGame", new[] { typeof(MusicGame) });
 		manager.GetComponent<scriptSceneManager>().levelMusic = music.GetComponent<AudioSource>();
