@@ -236,7 +236,7 @@ public class scriptPlayer : MonoBehaviour
         lightningBarLevel = Mathf.Clamp01(lightningBarLevel);
         if (playerControl)
         {
-            if (selectedWeapon != 2 || selectedWeapon != 3)
+            if (selectedWeapon != 2 && selectedWeapon != 3)
             {
                 if (!(lightningBarLevel >= 1))
                 {

@@ -294,7 +294,7 @@ namespace UnityEngine
 			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray();
 		}
 
-		/// <summary>Runs one frame: time, triggers, Start, Update, coroutines, LateUpdate, OnGUI,
+		/// <summary>Runs one frame: time, Start, triggers, Update, coroutines, LateUpdate, OnGUI,
 		/// then what was destroyed goes and a requested scene loads.</summary>
 		public static void Frame()
 		{
@@ -302,12 +302,13 @@ namespace UnityEngine
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Input.NextFrame();
-			Triggers();
 			foreach (MonoBehaviour mb in Scripts())
 				if (!mb.started && Runs(mb)) {
 					mb.started = true;
 					Call(mb, "Start");
 				}
+			// After Start, as in the engine: what was spawned last frame is set up before it is hit.
+			Triggers();
 			foreach (MonoBehaviour mb in Scripts())
 				if (mb.started && Runs(mb))
 					Call(mb, "Update");
