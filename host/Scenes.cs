@@ -52,8 +52,13 @@ public static class Scenes
 		Type waves = Type.GetType("Level" + n.ToString("00") + "Waves, Game");
 		Type dialog = Type.GetType("DialogSTSP" + n.ToString("00") + ", Game") ?? Type.GetType("dialogSTSP" + n.ToString("00") + ", Game");
 
-		GameObject manager = make("PrefabSceneManager", new[] { typeof(scriptSceneManager) });
+		// The level's waves script sits on the scene manager: AstroidNest and scriptAlienBoss look it up there.
+		GameObject manager = make("PrefabSceneManager", new[] { typeof(scriptSceneManager), waves });
 		manager.GetComponent<scriptSceneManager>().level = n;
+		// The money shown on screen, its font picked by the screen height.
+		manager.GetComponent<scriptSceneManager>().guiMoney = Child(manager, "guiMoney", typeof(GUIText), typeof(GuiTxtResChanger)).GetComponent<GUIText>();
+		// The waves face their spawns down the screen with this direction.
+		Set(manager.GetComponent(waves), "alienDirection", Child(manager, "alienDirection").transform.Let(t => t.rotation = Quaternion.Euler(0, 180, 0)));
 
 		GameObject player = make("FeistyHamsterBase", new[] { typeof(scriptPlayer) });
 		player.layer = 10;
@@ -70,13 +75,80 @@ public static class Scenes
 		make("Shadow", new[] { typeof(scriptShadow) }).GetComponent<scriptShadow>().ship = player.transform;
 		make("AudioActorManager", new[] { typeof(AudioManager) });
 		make("AudioCoinManager", new[] { typeof(AudioSource) });
-		make("PrefabFlash", new[] { typeof(scriptFlash), typeof(GUITexture) });
+		// The flash is clear until a boss or a nest sets it off.
+		make("PrefabFlash", new[] { typeof(scriptFlash), typeof(GUITexture) }).GetComponent<GUITexture>().color = new Color(1, 1, 1, 0);
 		make("HUD", new[] { typeof(HUD) });
-		make("PauseMenu", new[] { typeof(scriptPause) });
-		make("LevelWaves", new[] { waves });
+		GameObject pause = make("PauseMenu", new[] { typeof(scriptPause) });
 		make("Dialog", new[] { dialog });
 		GameObject music = make("MusicGame", new[] { typeof(MusicGame) });
 		manager.GetComponent<scriptSceneManager>().levelMusic = music.GetComponent<AudioSource>();
+		pause.GetComponent<scriptPause>().music = music.GetComponent<AudioSource>();
+
+		// The backgrounds: the turning space, the scrolling ground, the glow, and the drifting
+		// rocks where the level flies through asteroids.
+		make("Space", new[] { typeof(scriptSpace) });
+		make("Sol", new[] { typeof(scriptSol) });
+		make("Glow", new[] { typeof(AlphaGlowing), typeof(scriptFacingCamRot) });
+		if (waves.GetField("astroidAGO") != null)
+			for (int i = 0; i < 4; i++)
+				make("AstroidBG", new[] { typeof(astroidsBG) }).transform.position = new Vector3(-24 + 16 * i, -20, 32 - 16 * i);
+
+		// The bosses that the waves script holds as its own scene objects, their scripts off
+		// until the timeline turns them on, waiting above the screen.
+		FieldInfo boss = waves.GetFields().FirstOrDefault(f => Bosses.Contains(f.FieldType));
+		if (boss != null)
+			Boss(boss.FieldType, make);
+	}
+
+	static readonly Type[] Bosses = { typeof(AstroidNest), typeof(scriptBossa), typeof(scriptBossB), typeof(scriptBunnyP), typeof(scriptAlienBig), typeof(scriptAlienBoss) };
+
+	static void Boss(Type type, Func<string, Type[], GameObject> make)
+	{
+		GameObject go;
+		if (type == typeof(scriptBunnyP) || type == typeof(scriptAlienBig))
+			go = (GameObject)UnityEngine.Object.Instantiate(Prefabs.Get(type == typeof(scriptBunnyP) ? "bunnyPGO" : "alienBigGO"), new Vector3(0, 0, 90), Quaternion.Euler(0, 180, 0));
+		else {
+			go = make(type == typeof(AstroidNest) ? "AstroidNest" : type.Name.Substring(6), new[] { type, typeof(SphereCollider) });
+			go.layer = 12;
+			go.GetComponent<SphereCollider>().radius = 8;
+			go.transform.position = new Vector3(0, 0, type == typeof(scriptAlienBoss) ? 58 : 45);
+			go.transform.rotation = Quaternion.Euler(0, 180, 0);
+		}
+		((MonoBehaviour)go.GetComponent(type)).enabled = false;
+		if (type == typeof(scriptBossa)) {
+			scriptBossa bossa = go.GetComponent<scriptBossa>();
+			bossa.bossLegs = Child(go, "BossaLegs", typeof(scriptBossaLegs)).GetComponent<scriptBossaLegs>();
+			bossa.bossLegs.bossToParent = go.transform;
+			for (int i = 0; i < bossa.turretsLeft; i++)
+				Part(go, "Turret", typeof(scriptBossaTurret), i, bossa.turretsLeft).GetComponent<scriptBossaTurret>().bossA = bossa;
+		}
+		else if (type == typeof(scriptBossB)) {
+			scriptBossB bossB = go.GetComponent<scriptBossB>();
+			foreach (FieldInfo f in typeof(scriptBossB).GetFields().Where(f => f.FieldType == typeof(scriptFlowerEyesBoss))) {
+				scriptFlowerEyesBoss flower = Part(go, f.Name, typeof(scriptFlowerEyesBoss), f.Name[6] - 'A', 6).GetComponent<scriptFlowerEyesBoss>();
+				flower.enabled = false;
+				f.SetValue(bossB, flower);
+			}
+		}
+		else if (type == typeof(scriptAlienBoss))
+			for (int i = 0; i < go.GetComponent<scriptAlienBoss>().bossGun; i++)
+				Part(go, "BossGun", typeof(scriptAlienBossGun), i, go.GetComponent<scriptAlienBoss>().bossGun).GetComponent<scriptAlienBossGun>().alienBossScript = go.GetComponent<scriptAlienBoss>();
+	}
+
+	/// <summary>A part of a boss that is shot on its own: a child on the enemy layer, the i-th
+	/// of count spread along the boss's width.</summary>
+	static GameObject Part(GameObject boss, string name, Type type, int i, int count)
+	{
+		GameObject go = Child(boss, name, type, typeof(SphereCollider));
+		go.layer = 12;
+		go.GetComponent<SphereCollider>().radius = 2;
+		go.transform.localPosition = new Vector3((i - (count - 1) / 2f) * 8, 0, i % 2 == 0 ? 2 : -2);
+		return go;
+	}
+
+	static void Set(Component script, string field, object value)
+	{
+		script.GetType().GetField(field).SetValue(script, value);
 	}
 
 	static GameObject Child(GameObject parent, string name, params Type[] types)

@@ -471,7 +471,7 @@ public class DialogSTSP17 : MonoBehaviour
 				guiDialogText.text = "\nCan you please backup my system?";
 				hasClicked = false;
 			}
-			else if(dialogIndex == 2) if(hasClicked == true)
+			if(dialogIndex == 2) if(hasClicked == true)
 			{
 				fadeInAll = true;
 				sela = 3;
@@ -479,7 +479,7 @@ public class DialogSTSP17 : MonoBehaviour
 				guiDialogText.text = "\nNO NAY NEVER!! So ye work harder\nto survive!";
 				hasClicked = false;
 			}
-			else if(dialogIndex == 3) if(hasClicked == true)
+			if(dialogIndex == 3) if(hasClicked == true)
 			{
 				fadeInAll = true;
 				talkOrExclam = 1;
@@ -487,7 +487,7 @@ public class DialogSTSP17 : MonoBehaviour
 				guiDialogText.text = "\nI can't work harder, I'm A ROBOT!!";
 				hasClicked = false;
 			}
-			else if(dialogIndex == 4) if(hasClicked == true)
+			if(dialogIndex == 4) if(hasClicked == true)
 			{
 				guiDialogText.text = string.Empty;
 				bottetar.Play ("BotteOut");
