@@ -58,7 +58,7 @@ public static class Scenes
 		// The money shown on screen, its font picked by the screen height.
 		manager.GetComponent<scriptSceneManager>().guiMoney = Child(manager, "guiMoney", typeof(GUIText), typeof(GuiTxtResChanger)).GetComponent<GUIText>();
 		// The waves face their spawns down the screen with this direction.
-		Set(manager.GetComponent(waves), "alienDirection", Child(manager, "alienDirection").transform.Let(t => t.rotation = Quaternion.Euler(0, 180, 0)));
+		waves.GetField("alienDirection").SetValue(manager.GetComponent(waves), Child(manager, "alienDirection").transform.Let(t => t.rotation = Quaternion.Euler(0, 180, 0)));
 
 		GameObject player = make("FeistyHamsterBase", new[] { typeof(scriptPlayer) });
 		player.layer = 10;
@@ -130,9 +130,11 @@ public static class Scenes
 				f.SetValue(bossB, flower);
 			}
 		}
-		else if (type == typeof(scriptAlienBoss))
-			for (int i = 0; i < go.GetComponent<scriptAlienBoss>().bossGun; i++)
-				Part(go, "BossGun", typeof(scriptAlienBossGun), i, go.GetComponent<scriptAlienBoss>().bossGun).GetComponent<scriptAlienBossGun>().alienBossScript = go.GetComponent<scriptAlienBoss>();
+		else if (type == typeof(scriptAlienBoss)) {
+			scriptAlienBoss alienBoss = go.GetComponent<scriptAlienBoss>();
+			for (int i = 0; i < alienBoss.bossGun; i++)
+				Part(go, "BossGun", typeof(scriptAlienBossGun), i, alienBoss.bossGun).GetComponent<scriptAlienBossGun>().alienBossScript = alienBoss;
+		}
 	}
 
 	/// <summary>A part of a boss that is shot on its own: a child on the enemy layer, the i-th
@@ -144,11 +146,6 @@ public static class Scenes
 		go.GetComponent<SphereCollider>().radius = 2;
 		go.transform.localPosition = new Vector3((i - (count - 1) / 2f) * 8, 0, i % 2 == 0 ? 2 : -2);
 		return go;
-	}
-
-	static void Set(Component script, string field, object value)
-	{
-		script.GetType().GetField(field).SetValue(script, value);
 	}
 
 	static GameObject Child(GameObject parent, string name, params Type[] types)
