@@ -52,8 +52,13 @@ public static class Scenes
 		Type waves = Type.GetType("Level" + n.ToString("00") + "Waves, Game");
 		Type dialog = Type.GetType("DialogSTSP" + n.ToString("00") + ", Game") ?? Type.GetType("dialogSTSP" + n.ToString("00") + ", Game");
 
-		GameObject manager = make("PrefabSceneManager", new[] { typeof(scriptSceneManager) });
+		// The level's waves script sits on the scene manager: AstroidNest and scriptAlienBoss look it up there.
+		GameObject manager = make("PrefabSceneManager", new[] { typeof(scriptSceneManager), waves });
 		manager.GetComponent<scriptSceneManager>().level = n;
+		// The money shown on screen, its font picked by the screen height.
+		manager.GetComponent<scriptSceneManager>().guiMoney = Child(manager, "guiMoney", typeof(GUIText), typeof(GuiTxtResChanger)).GetComponent<GUIText>();
+		// The waves face their spawns down the screen with this direction.
+		waves.GetField("alienDirection").SetValue(manager.GetComponent(waves), Child(manager, "alienDirection").transform.Let(t => t.rotation = Quaternion.Euler(0, 180, 0)));
 
 		GameObject player = make("FeistyHamsterBase", new[] { typeof(scriptPlayer) });
 		player.layer = 10;
@@ -90,18 +95,38 @@ public static class Scenes
 		make("Shadow", new[] { typeof(scriptShadow) }).GetComponent<scriptShadow>().ship = player.transform;
 		make("AudioActorManager", new[] { typeof(AudioManager) });
 		make("AudioCoinManager", new[] { typeof(AudioSource) });
-		make("PrefabFlash", new[] { typeof(scriptFlash), typeof(GUITexture) });
+		// The flash is clear until a boss or a nest sets it off.
+		make("PrefabFlash", new[] { typeof(scriptFlash), typeof(GUITexture) }).GetComponent<GUITexture>().color = new Color(1, 1, 1, 0);
 		make("HUD", new[] { typeof(HUD) });
-		make("PauseMenu", new[] { typeof(scriptPause) });
-		// The waves turn what they spawn by alienDirection: facing down the screen, toward the ship.
-		GameObject wavesObject = make("LevelWaves", new[] { waves });
-		GameObject direction = Child(wavesObject, "alienDirection");
-		direction.transform.rotation = Quaternion.Euler(0, 180, 0);
-		waves.GetField("alienDirection")?.SetValue(wavesObject.GetComponent(waves), direction.transform);
+		GameObject pause = make("PauseMenu", new[] { typeof(scriptPause) });
 		make("Dialog", new[] { dialog });
 		GameObject music = make("MusicGame", new[] { typeof(MusicGame) });
 		manager.GetComponent<scriptSceneManager>().levelMusic = music.GetComponent<AudioSource>();
+		pause.GetComponent<scriptPause>().music = music.GetComponent<AudioSource>();
+
+		// The backgrounds: the turning space, the scrolling ground, the glow, and the drifting
+		// rocks where the level flies through asteroids.
+		make("Space", new[] { typeof(scriptSpace) });
+		make("Sol", new[] { typeof(scriptSol) });
+		make("Glow", new[] { typeof(AlphaGlowing), typeof(scriptFacingCamRot) });
+		if (waves.GetField("astroidAGO") != null)
+			for (int i = 0; i < 4; i++)
+				make("AstroidBG", new[] { typeof(astroidsBG) }).transform.position = new Vector3(-24 + 16 * i, -20, 32 - 16 * i);
+
+		// The boss or nest that the waves script holds as its own scene object: the catalogue's,
+		// its script off until the timeline turns it on, waiting above the screen.
+		FieldInfo boss = waves.GetFields().FirstOrDefault(f => Bosses.ContainsKey(f.FieldType));
+		if (boss != null) {
+			float z = boss.FieldType == typeof(scriptAlienBoss) ? 58 : boss.FieldType == typeof(scriptBunnyP) || boss.FieldType == typeof(scriptAlienBig) ? 90 : 45;
+			GameObject go = (GameObject)UnityEngine.Object.Instantiate(Prefabs.Get(Bosses[boss.FieldType]), new Vector3(0, 0, z), Quaternion.Euler(0, 180, 0));
+			((MonoBehaviour)go.GetComponent(boss.FieldType)).enabled = false;
+			Fill(go, false);
+		}
 	}
+
+	static readonly Dictionary<Type, string> Bosses = new Dictionary<Type, string> {
+		{ typeof(AstroidNest), "astroidNest" }, { typeof(scriptBossa), "bossa" }, { typeof(scriptBossB), "BossB" },
+		{ typeof(scriptBunnyP), "bunnyPGO" }, { typeof(scriptAlienBig), "alienBigGO" }, { typeof(scriptAlienBoss), "AlienBoss" } };
 
 	static GameObject Child(GameObject parent, string name, params Type[] types)
 	{

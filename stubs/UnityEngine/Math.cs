@@ -247,7 +247,7 @@ namespace UnityEngine
 	{
 		static System.Random source = new System.Random();
 
-		/// <summary>The host may seed the generator so that a run can be repeated.</summary>
+		/// <summary>Seeds the generator, so that a run can be repeated.</summary>
 		public static void InitState(int seed) { source = new System.Random(seed); }
 
 		public static float value { get { return (float)source.NextDouble(); } }
