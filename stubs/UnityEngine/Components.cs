@@ -92,9 +92,8 @@ namespace UnityEngine
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
 		public AnimationClip clip;
-		public bool isPlaying;
-		public string playing;
-		public readonly List<string> queued = new List<string>();
+		internal string playing;
+		internal readonly List<string> queued = new List<string>();
 
 		public AnimationState this[string name]
 		{
@@ -113,7 +112,6 @@ namespace UnityEngine
 		{
 			playing = animation;
 			queued.Clear();
-			isPlaying = true;
 			return true;
 		}
 
@@ -121,7 +119,7 @@ namespace UnityEngine
 
 		public void Stop()
 		{
-			isPlaying = false;
+			playing = null;
 			queued.Clear();
 		}
 	}
@@ -130,9 +128,9 @@ namespace UnityEngine
 	{
 		public bool enableEmission = true;
 		public float startSize = 1;
-		public bool isPlaying;
 
-		public void Play() { isPlaying = true; }
+		/// <summary>Nothing is drawn, so there is nothing to start.</summary>
+		public void Play() { }
 	}
 
 	public class Font : Object

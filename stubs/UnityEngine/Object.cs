@@ -72,8 +72,6 @@ namespace UnityEngine
 			Engine.Register(this);
 		}
 
-		public GameObject() : this("New Game Object") { }
-
 		public Transform transform { get { return (Transform)components[0]; } }
 
 		public bool activeSelf { get { return activeSelfValue; } }
@@ -127,7 +125,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
@@ -159,7 +156,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return owner.audio; } }
 		public Animation animation { get { return owner.animation; } }
 		public Collider collider { get { return owner.collider; } }
-		public ParticleSystem particleSystem { get { return owner.particleSystem; } }
 		public GUIText guiText { get { return owner.guiText; } }
 		public GUITexture guiTexture { get { return owner.guiTexture; } }
 	}
