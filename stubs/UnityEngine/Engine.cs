@@ -236,9 +236,7 @@ namespace UnityEngine
 		static void Invoke(MonoBehaviour mb, MethodInfo m, object[] args)
 		{
 			try {
-				IEnumerator routine = m.Invoke(mb, args) as IEnumerator;
-				if (routine != null)
-					mb.StartCoroutine(routine);
+				m.Invoke(mb, args);
 			}
 			catch (TargetInvocationException e) {
 				Report(e.InnerException);
@@ -276,7 +274,6 @@ namespace UnityEngine
 					c.stack.Push((IEnumerator)yielded);
 					continue;
 				}
-				c.waitingFor = yielded as Coroutine;
 				c.resumeAt = yielded is WaitForSeconds ? Time.time + ((WaitForSeconds)yielded).seconds : float.NegativeInfinity;
 				c.resumeFrame = frame + 1;
 				return;
@@ -314,7 +311,7 @@ namespace UnityEngine
 					Call(mb, "Update");
 			foreach (MonoBehaviour mb in Scripts())
 				foreach (Coroutine c in mb.coroutines.ToArray())
-					if (!c.done && frame >= c.resumeFrame && Time.time >= c.resumeAt && (c.waitingFor == null || c.waitingFor.done) && mb.owner.activeInHierarchy && !mb.destroyed)
+					if (!c.done && frame >= c.resumeFrame && Time.time >= c.resumeAt && mb.owner.activeInHierarchy && !mb.destroyed)
 						Step(mb, c);
 			foreach (MonoBehaviour mb in Scripts())
 				if (mb.started && Runs(mb))
