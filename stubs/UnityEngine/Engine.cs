@@ -98,24 +98,25 @@ namespace UnityEngine
 				return;
 			GameObject go = obj as GameObject;
 			if (go == null) {
-				Component c = (Component)obj;
-				c.destroyed = true;
-				if (c is MonoBehaviour)
-					((MonoBehaviour)c).StopAllCoroutines();
-				c.owner.components.Remove(c);
+				Gone((Component)obj);
+				((Component)obj).owner.components.Remove((Component)obj);
 				return;
 			}
 			foreach (Transform child in go.transform.children.ToArray())
 				DestroyNow(child.gameObject);
-			foreach (Component c in go.components) {
-				c.destroyed = true;
-				if (c is MonoBehaviour)
-					((MonoBehaviour)c).StopAllCoroutines();
-			}
+			foreach (Component c in go.components)
+				Gone(c);
 			go.destroyed = true;
 			if (go.transform.parentValue != null)
 				go.transform.parentValue.children.Remove(go.transform);
 			objects.Remove(go);
+		}
+
+		static void Gone(Component c)
+		{
+			c.destroyed = true;
+			if (c is MonoBehaviour)
+				((MonoBehaviour)c).StopAllCoroutines();
 		}
 
 		/// <summary>
@@ -140,9 +141,9 @@ namespace UnityEngine
 					}
 			bool wasLoading = isLoading;
 			isLoading = true;
-			foreach (GameObject go in Tree(copy))
-				foreach (Component c in go.components)
-					Added(c);
+			foreach (Object made in map.Values)
+				if (made is Component)
+					Added((Component)made);
 			isLoading = wasLoading;
 			if (!wasLoading)
 				WakeLoaded();
@@ -179,14 +180,6 @@ namespace UnityEngine
 			foreach (Transform child in st.children)
 				CopyTree(child.gameObject, t, map);
 			return go;
-		}
-
-		static IEnumerable<GameObject> Tree(GameObject go)
-		{
-			yield return go;
-			foreach (Transform child in go.transform.children.ToArray())
-				foreach (GameObject d in Tree(child.gameObject))
-					yield return d;
 		}
 
 		/// <summary>The fields a copy takes over: every field of an engine component, and the
