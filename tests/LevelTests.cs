@@ -53,7 +53,7 @@ public class LevelTests
 			game.Run("wait 4.5", "press ELight", "wait 1");
 			GameObject ship = GameObject.Find("FeistyHamsterBase");
 			for (int hit = 0; hit < 3; hit++) {
-				ObjectPoolManager.CreatePooled((GameObject)Prefabs.Get("alienBlt"), ship.transform.position, Quaternion.identity);
+				PlayerTests.Spawn("alienBlt", ship.transform.position);
 				game.Run("wait 3.5");
 			}
 			Assert.Equal(0, game.Find<scriptSceneManager>().lives);
