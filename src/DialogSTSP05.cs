@@ -516,6 +516,7 @@ public class DialogSTSP05 : MonoBehaviour
                         closeAll = true;
                         levelManager.dialogEnd = 2;
                         hasClicked = false;
+                        pausable.inDialog = false;
                     }
     }
 
