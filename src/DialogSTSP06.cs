@@ -744,6 +744,7 @@ public class DialogSTSP06 : MonoBehaviour
 				closeAll = true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 		}
 	}
