@@ -469,7 +469,7 @@ public class DialogSTSP07 : MonoBehaviour
 				
 		else if(dialogIndex == 3 && hasClicked == true)
 		{
-			// Unlike the final step of dialogue 1, this one leaves pausable.inDialog as it is.
+			// Like the final step of dialogue 1, this one clears pausable.inDialog.
 			guiDialogText.text = string.Empty;
 			bottetar.Play("BotteOut");
 			selavatar.Play("SelaOut");
@@ -479,6 +479,7 @@ public class DialogSTSP07 : MonoBehaviour
 			closeAll = true;
 			levelManager.dialogEnd = 2;
 			hasClicked = false;
+			pausable.inDialog = false;
 		}
 	}
 	}
