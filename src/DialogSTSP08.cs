@@ -708,8 +708,8 @@ public class DialogSTSP08 : MonoBehaviour
             }
         }
 
-        // Dialogue 2 also reports its end as 3 pages plus a close. Unlike dialogue 1, its close
-        // leaves pausable.inDialog true.
+        // Dialogue 2 also reports its end as 3 pages plus a close. Like dialogue 1, its close
+        // sets pausable.inDialog back to false.
         if (whichDialog == 2) {
             if (dialogIndex == 0) {
                 if (whosTalking == 0) {
@@ -744,6 +744,7 @@ public class DialogSTSP08 : MonoBehaviour
                 closeAll = true;
                 levelManager.dialogEnd = 2;
                 hasClicked = false;
+                pausable.inDialog = false;
             }
         }
     }
