@@ -892,6 +892,8 @@ public class DialogSTSP09 : MonoBehaviour
                 levelManager.dialogEnd = 2;
 
                 hasClicked = false;
+
+                pausable.inDialog = false;
             }
         }
     }
