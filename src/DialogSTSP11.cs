@@ -989,6 +989,7 @@ public class DialogSTSP11 : MonoBehaviour
 							closeAll = true;
 							levelManager.dialogEnd = 2;
 							hasClicked = false;
+							pausable.inDialog = false;
 						}
 					}
 				}
