@@ -560,8 +560,9 @@ public class DialogSTSP12 : MonoBehaviour
                         dialogIndex = 0;
                         closeAll = true;
                         levelManager.dialogEnd = 3;
-                        // Unlike the other endings, this one leaves pausable.inDialog as it is.
+                        // Like the other endings, this one clears pausable.inDialog.
                         hasClicked = false;
+                pausable.inDialog = false;
             }
         }
         
