@@ -662,6 +662,7 @@ public class DialogSTSP13 : MonoBehaviour
 				this.closeAll = true;
 				this.levelManager.dialogEnd = 2;
 				this.hasClicked = false;
+				this.pausable.inDialog = false;
 			}
 		}
 	}
