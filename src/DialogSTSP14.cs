@@ -937,6 +937,7 @@ public class DialogSTSP14 : MonoBehaviour
                     closeAll = true;
                     levelManager.dialogEnd = 2;
                     hasClicked = false;
+                    pausable.inDialog = false;
                 }
             }
         }
