@@ -573,8 +573,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 				bottetar.Play("BotteOut");
 				selavatar.Play("SelaOut");
 				
-				// Dialog 2's normal end leaves pausable.inDialog as it is; only the skip path
-				// clears it.
+				// Dialog 2's normal end clears pausable.inDialog, as the skip path does.
 				whichDialog = 0;
 				whosTalking = 8; // close it
 				dialogIndex = 0;
@@ -582,6 +581,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 				levelManager.dialogEnd = 2;
 				
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 			#endregion
 			#endregion
