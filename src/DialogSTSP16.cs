@@ -586,6 +586,7 @@ public class DialogSTSP16 : MonoBehaviour {
 			levelManager.dialogEnd = 3;
 			
 			hasClicked = false;
+			pausable.inDialog = false;
 		}
 		
 		
