@@ -565,6 +565,8 @@ public class DialogSTSP18 : MonoBehaviour
 				closeAll = true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				
+				pausable.inDialog = false;
 			}
 		}
 		
