@@ -407,6 +407,7 @@ public class DialogSTSP19 : MonoBehaviour
 				closeAll = true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 			}
 		}
