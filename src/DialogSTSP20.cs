@@ -468,10 +468,11 @@ public class DialogSTSP20 : MonoBehaviour {
 				whosTalking = 8;
 					dialogIndex = 0;
 				closeAll = true;
-				// This ending leaves pausable.inDialog true, while the end of talk 1 and a skip
-				// both clear it.
+				// This ending clears pausable.inDialog, as the end of talk 1 and a skip
+				// both do.
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 		}
 	}
