@@ -510,11 +510,12 @@ public class DialogSTSP21 : MonoBehaviour {
 					whichDialog = 0;
 					whosTalking = 8;
 					dialogIndex = 0;
-					// Unlike dialog 1's end, this branch leaves pausable.inDialog as it is, so it
-					// stays true after the conversation closes.
+					// Like dialog 1's end, this branch sets pausable.inDialog back to false once
+					// the conversation closes.
 					closeAll = true;
 					levelManager.dialogEnd = 2;
 					hasClicked = false;
+					pausable.inDialog = false;
 				}
 			}
             #endregion
