@@ -440,6 +440,7 @@ public class DialogSTSP22 : MonoBehaviour
 				closeAll = true;
 				levelManager.dialogEnd = 3;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 		}
 	}
