@@ -611,6 +611,9 @@ public class  DialogSTSP24 : MonoBehaviour
 				levelManager.dialogEnd = 2;
 				
 				hasClicked = false;
+				
+				// Resume!
+				pausable.inDialog = false;
 			}
 		}
 		// End of the input option ^
