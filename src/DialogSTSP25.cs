@@ -482,6 +482,7 @@ public void Update (){
 								closeAll = true;
 								levelManager.dialogEnd = 2;
 								hasClicked = false;
+								pausable.inDialog = false;
 							}
 						}
 					}
