@@ -502,8 +502,7 @@ public class DialogSTSP26 : MonoBehaviour {
 				guiDialogText.text = "\nIf you work well why not,\nbut that sounds less fun.\nWe be seein' this later!";
 				hasClicked = false;
 			} else if (dialogIndex == 5 && hasClicked == true) {
-				// Unlike dialog 1's ending, this does not clear pausable.inDialog. Only a skip
-				// clears it after dialog 2.
+				// Like dialog 1's ending and the skip path, this clears pausable.inDialog.
 				guiDialogText.text = string.Empty;
 				bottetar.Play("BotteOut");
 				selavatar.Play("SelaOut");
@@ -513,6 +512,7 @@ public class DialogSTSP26 : MonoBehaviour {
 				closeAll = true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 		}
 	}
