@@ -396,6 +396,7 @@ public class DialogSTSP27 : MonoBehaviour {
 				closeAll = true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 		}
 	}
