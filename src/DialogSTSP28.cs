@@ -767,8 +767,9 @@ public class DialogSTSP28 : MonoBehaviour {
 				dialogIndex = 0;
 				closeAll = true;
 				this.levelManager.dialogEnd = 2;
-				// Unlike the other end paths, this one leaves pausable.inDialog as it was.
+				// Like the other end paths, this one clears pausable.inDialog.
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 			
 		}
