@@ -127,30 +127,31 @@ public class Level02Waves : MonoBehaviour
 			timer			= 6;
 			// Pausing keeps timer at 6 until dialogEnd resumes it.
 			paused			= true;
+			onoffSwitch			= false;
 		}
-		else if (timer == 9 && onoffSwitch == true)
+		else if (timer == 9 && !onoffSwitch)
 		{
 			// Second dialog stage at second 9, after the resume.
 			dialog.talkOrExclam		= 5;
 			dialog.fadeInAll		= true;
-			onoffSwitch			= false;
+			onoffSwitch			= true;
 		}
-		else if (timer == 11 && !onoffSwitch)
+		else if (timer == 11 && onoffSwitch == true)
 		{
 			// Every spawn uses alienDirection's rotation and only varies x along the spawn line.
 			// The spawner field holds just the last object created.
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(alienGO, new Vector3(0, 0, spawnZ), alienDirection.rotation);
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(astroidBGO, new Vector3(-8, 0, spawnZ), alienDirection.rotation);
-			onoffSwitch			= true;
+			onoffSwitch			= false;
 		}
-		else if (timer == 12 && onoffSwitch == true)
+		else if (timer == 12 && !onoffSwitch)
 		{
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(astroidCGO, new Vector3(15, 0, spawnZ), alienDirection.rotation);
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(fishGO, new Vector3(-13, 0, spawnZ), alienDirection.rotation);
 			// Closes the dialogs once the first enemies are on screen.
 			dialog.closeAll			= true;
 			dialog.bottetar.Play("BotteOut");
-			onoffSwitch			= false;
+			onoffSwitch			= true;
 		}
 		else if (timer == 13 && onoffSwitch == true)
 		{

@@ -42,6 +42,9 @@ public class LevelTests
 			Assert.Equal("log 4", game.Lines.Last(l => l.StartsWith("log ")));
 			game.Run("press ELight", "wait 1.5");
 			Assert.Contains("log 7", game.Lines);
+			game.Run("wait 6.5");
+			Assert.Contains("log 13", game.Lines);
+			Assert.Contains(Engine.Objects, o => o.activeInHierarchy && o.name == "astroidEGO(Clone)");
 		}
 	}
 
