@@ -478,7 +478,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			
 			onoffSwitch =true;
-		} else if (timer == 67 && !onoffSwitch){
+		} else if (timer == 67 && onoffSwitch == turnOn){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -488,8 +488,8 @@ public class Level13Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(25,0,spawnZ+5), alienDirection.rotation) as GameObject;
 			
 			
-			onoffSwitch =true;
-		}  else if (timer == 76 && onoffSwitch == turnOn){
+			onoffSwitch =false;
+		}  else if (timer == 76 && !onoffSwitch){
 			scriptP.playerControl = false;
 			
 			HUD.inGame = false;
@@ -502,17 +502,17 @@ public class Level13Waves : MonoBehaviour {
 			dialog.fadeInAll = true;
 			
 			paused = true;
-			onoffSwitch =false;
-		} else if (timer == 91 && !onoffSwitch){
+			onoffSwitch =true;
+		} else if (timer == 91 && onoffSwitch == turnOn){
 			// A missing "LVL" key reads as 0 here, so a first save also unlocks level 14.
 			if(PlayerPrefs.GetInt("LVL") < 14)
 				PlayerPrefs.SetInt("LVL", 14);
 			
 			// Clears the scene manager's boss kill count at level end. This step leaves the switch
-			// true, so it runs once.
+			// false, so it runs once.
 			scriptSM.bossKillCount = 0;
 			
-			onoffSwitch =true;
+			onoffSwitch =false;
 			
 		}
 	}
