@@ -59,9 +59,9 @@ public class aniBullet : MonoBehaviour
     num2 = this.currentFrame/this.spriteDimensions.columns;
     vector2.x = (float)this.spriteDimensions.frameWidth*(float)num;
     // Rows are taken 6 to 7 frame heights down from the top, one row above the shock wave's.
-    vector2.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 7);
+    vector2.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 6);
     vector22.x = (float)this.spriteDimensions.frameWidth*(float)(num + 1);
-    vector22.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 6);
+    vector22.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 7);
     // UVs are flipped from top-down pixel rows to bottom-up texture space; corners 0 to 3 go
     // bottom-left, top-left, bottom-right, top-right to match the quad.
     vector2Array[0] = new Vector2(vector2.x/this.textureSize.x, (this.textureSize.y - vector22.y)/this.textureSize.y);
