@@ -406,9 +406,10 @@ public class DialogSTSP23:MonoBehaviour{
 					whosTalking=8;
 					dialogIndex=0;
 					closeAll=true;
-					// Unlike dialog 1, this end path leaves pausable.inDialog unchanged.
+					// Like dialog 1, this end path clears pausable.inDialog.
 					levelManager.dialogEnd=2;
 					hasClicked=false;
+					pausable.inDialog=false;
 				}
 			}
 		}	
