@@ -141,7 +141,7 @@ public class scriptCoins : MonoBehaviour {
 			uvMax.y = spriteDimensions.frameHeight * (row + 1);
 			
 		else if (coinValue == 3)
-			uvMax.y = spriteDimensions.frameHeight * (row + 2);
+			uvMax.y = spriteDimensions.frameHeight * (row + 4);
 		
 		else if (coinValue == 6)
 			uvMax.y = spriteDimensions.frameHeight * (row + 5);
