@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves along world forward until it passes vertMax, then returns to the pool; on death it leaves
+/// Moves along world back until it passes vertMax, then returns to the pool; on death it leaves
 /// a mark below itself.
 /// </summary>
 public class scriptLeafs : MonoBehaviour {
@@ -34,7 +34,7 @@ void Update ()
 {
     
 if(tr.position.z > vertMax)
-tr.Translate(Vector3.forward * speed * Time.deltaTime, Space.World);
+tr.Translate(Vector3.back * speed * Time.deltaTime, Space.World);
 else
 ObjectPoolManager.DestroyPooled(gameObject);
 

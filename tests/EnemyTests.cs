@@ -31,6 +31,10 @@ public class EnemyTests
 			Assert.Same(alien, Spawn("alienGO", ahead));
 			game.Run("wait 0.1");
 			Assert.True(alien.activeSelf);
+			// A leaf scrolls down the screen and goes back to the pool past the bottom.
+			GameObject leaf = Spawn("leafMid", new Vector3(-30, 0, -45));
+			game.Run("wait 0.6");
+			Assert.False(leaf.activeSelf);
 			Assert.DoesNotContain(game.Lines, l => l.StartsWith("exception"));
 		}
 	}
