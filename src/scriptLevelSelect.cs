@@ -317,7 +317,7 @@ public class scriptLevelSelect : MonoBehaviour
 	}
  
 	/// <summary>
-	/// Starts the chosen level after a one second fade. The select value is read only after the
+	/// Starts the chosen level after a one second fade. The select value is read before the
 	/// wait, and the scene name is built from it. Example: select 17 loads "Level17".
 	/// </summary>
 	public virtual IEnumerator GoLevel()
@@ -328,12 +328,13 @@ public class scriptLevelSelect : MonoBehaviour
 		// SendMessage needs a "fadeOut" method on a component of the main camera's object. Without
 		// a receiver, Unity logs an error by default.
 		Camera.main.SendMessage("fadeOut");
+		int chosenLevel = select;
 		yield return new WaitForSeconds(1);
 		// The menu music object is found by name and destroyed just before the load, so it does
 		// not keep playing into the level. If the name is not found, Destroy receives null.
 		gameMusic = GameObject.Find("PrefabGameMusicMenu");
 		Destroy(gameMusic);
-		Application.LoadLevel("Level" + select);
+		Application.LoadLevel("Level" + chosenLevel);
 	}
  
 	//position the level selection indicator (the green light)

@@ -21,7 +21,8 @@ public class MenuTests
 			game.Run("axis Horizontal 1", "wait 0.1", "axis Horizontal 0", "wait 0.1", "axis Horizontal -1", "wait 0.1", "axis Horizontal 0", "press SlowHalf", "wait 0.5");
 			Assert.Contains("text MoneyTxt: 50", game.Lines);
 			Assert.DoesNotContain(game.Lines, l => l.StartsWith("exception"));
-			game.Run("wait 1.5");
+			// The level chosen before the fade is the one that loads.
+			game.Run("axis Horizontal -1", "wait 1.5");
 			Assert.Equal(3, game.Pref("LT"));
 			Assert.Contains("scene Level2", game.Lines);
 			Assert.Null(game.Find<Music>());
