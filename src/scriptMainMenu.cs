@@ -20,6 +20,9 @@ public class scriptMainMenu : MonoBehaviour
 	float MusicVolume = 50;
 	float inputSensitivity = 0.3f;
 	int cursor = 0;
+	int quitReturn = 1;
+	float greyReturnY = 0.5f;
+	Vector3 lightReturnPos;
 	bool	analToDig = false;
 	
 
@@ -79,6 +82,9 @@ public class scriptMainMenu : MonoBehaviour
 				}
 			} else if (Input.GetKeyDown(KeyCode.Escape)) {
 				audio.Play();
+				greyReturnY = grey.position.y;
+				lightReturnPos = greenLight.localPosition;
+				quitReturn = 0;
 				grey.position = new Vector3(grey.position.x, 1.5f, grey.position.z);
 				RUSure.position = new Vector3(RUSure.position.x, 2, RUSure.position.z);
 				// Raising the highlight to y 15 hides it while the confirm box is up.
@@ -275,10 +281,13 @@ public class scriptMainMenu : MonoBehaviour
 		else if (cursor == 11)
 			if (Input.GetButtonUp ("ELight")) {
 				audio.Play();
-				grey.position = new Vector3(grey.position.x, 0.5f, grey.position.z);
+				grey.position = new Vector3(grey.position.x, greyReturnY, grey.position.z);
 				RUSure.position = new Vector3(RUSure.position.x, 15, RUSure.position.z);
-				greenLightOn = true;
-				cursor = 1;
+				if (quitReturn == 0) greenLight.localPosition = lightReturnPos;
+				greenLightOn = quitReturn == 1;
+				cursor = quitReturn;
+				quitReturn = 1;
+				greyReturnY = 0.5f;
 			} else if (Input.GetButtonUp ("SlowHalf")) {
 				audio.Play();
 				Application.Quit ();

@@ -7,7 +7,8 @@ public class MenuTests
 	public void FreshStartWritesTheNewSaveAndOpensTheLevelSelect()
 	{
 		using (Game game = new Game("scriptSplashScreen")) {
-			game.Run("wait 6", "press Start", "wait 3");
+			// Escape on the idle title and a cancel of the quit box go back to the idle title.
+			game.Run("wait 6", "key Escape", "press ELight", "press Start", "wait 3");
 			Assert.Equal(new[] { "pref MUTE = 50", "pref INPUT = 0.3", "pref MONEY = 0", "pref FILTER = 0", "pref SS = 0", "pref MM = 0", "pref ARMR = 3", "pref LT = 0", "pref LVL = 1", "pref BUTTON = 1" }, game.Lines.FindAll(l => l.StartsWith("pref")));
 			Assert.Equal("scene LevelSelect", game.Lines.FindLast(l => l.StartsWith("scene")));
 			Assert.DoesNotContain(game.Lines, l => l.StartsWith("exception"));
