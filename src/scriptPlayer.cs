@@ -248,8 +248,8 @@ public class scriptPlayer : MonoBehaviour
                     {
                         if (!(lightningBarLevel <= 0))
                         {
-                            audio.clip = sfxEnergyBall;
-                            audio.loop = true;
+                            audio.clip = sfxweaponSwitch;
+                            audio.loop = false;
                             audio.Play();
                             animation.Play("EnergyBallOut");
                             animation.PlayQueued("BulletArmsIn");

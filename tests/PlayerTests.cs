@@ -92,6 +92,7 @@ public class PlayerTests
 			game.Run("wait 8");
 			Assert.Contains("text guiNames: OUT OF JUICE!!", game.Lines);
 			Assert.False(player.lightningsCollider.enabled);
+			Assert.False(player.audio.loop);
 			game.Run("hold SlowHalf", "wait 0.1");
 			Assert.True(Count<bullet>() > 0);
 		}
