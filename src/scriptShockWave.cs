@@ -53,9 +53,9 @@ public class scriptShockWave : MonoBehaviour
     vector2.x = (float)this.spriteDimensions.frameWidth*(float)num;
     // Rows are taken 7 to 8 frame heights down from the top of the texture, so this sheet's frames
     // start below other art.
-    vector2.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 8);
+    vector2.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 7);
     vector22.x = (float)this.spriteDimensions.frameWidth*(float)(num + 1);
-    vector22.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 7);
+    vector22.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 8);
     // UVs are flipped from top-down pixel rows to bottom-up texture space; corners 0 to 3 go
     // bottom-left, top-left, bottom-right, top-right to match the quad's vertex order.
     vector2Array[0] = new Vector2(vector2.x/this.textureSize.x, (this.textureSize.y - vector22.y)/this.textureSize.y);
