@@ -11,6 +11,7 @@ public class scriptSplashScreen : MonoBehaviour {
 	
 	public void Update () {
 		if (Time.time > timer) {
+			timer = float.MaxValue;
 			StartCoroutine(GameOver());
 		}
 	}
