@@ -553,7 +553,7 @@ public class DialogSTSP01 : MonoBehaviour
 		}
 		else if (this.whichDialog == 3 && this.dialogIndex == 9 && this.hasClicked)
 		{
-			// Unlike dialogs 1 and 2, this close does not clear pausable.inDialog.
+			// Like dialogs 1 and 2, this close clears pausable.inDialog.
 			this.guiDialogText.text = string.Empty;
 			this.bottetar.Play("BotteOut");
 			this.selavatar.Play("SelaOut");
@@ -564,6 +564,7 @@ public class DialogSTSP01 : MonoBehaviour
 			this.closeAll = true;
 			this.levelManager.dialogEnd = 3;
 			this.hasClicked = false;
+			this.pausable.inDialog = false;
 		}
 	}
 }
