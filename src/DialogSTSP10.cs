@@ -383,6 +383,7 @@ public class DialogSTSP10 : MonoBehaviour {
 				closeAll = true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog = false;
 			}
 		}
 		
