@@ -498,6 +498,7 @@ public class DialogSTSP17 : MonoBehaviour
 				closeAll=true;
 				levelManager.dialogEnd = 2;
 				hasClicked = false;
+				pausable.inDialog=false;
 			}
 		}
     }
