@@ -365,6 +365,7 @@ else if(dialogIndex == 1 && hasClicked == YAAR)
 	closeAll = true;
 	levelManager.dialogEnd = 2;
 	hasClicked = false;
+	pausable.inDialog = false;
 }
 	}
 }
