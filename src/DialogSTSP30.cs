@@ -321,9 +321,8 @@ public class DialogSTSP30 : MonoBehaviour
 			}
 			else if (dialogIndex == 4 && hasClicked)
 			{
-				// Dialog 2 closes without clearing pausable.inDialog, so dialog mode stays on
-				// after it ends.
-				CloseDialog(2, false);
+				// Like dialog 1 and the skip path, dialog 2's close clears pausable.inDialog.
+				CloseDialog(2, true);
 			}
 		}
 	}
