@@ -32,7 +32,7 @@ void Update ()
 {
     
 if(tr.position.z > vertMax)
-tr.Translate(Vector3.forward * speed * Time.deltaTime, Space.World);
+tr.Translate(Vector3.back * speed * Time.deltaTime, Space.World);
 else
 ObjectPoolManager.DestroyPooled(gameObject);
 
