@@ -87,8 +87,6 @@ public class DialogSTSP06 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Always true. Comparing against it is the same as testing the flag itself.
-		bool ada = true;
 		// Each hurt code from 1 to 6 shows a warning once, then moves to 9. Code 9 waits until
 		// waitASec has passed and then closes the box. Code 5 and other values do nothing here.
 		// While a warning is pending, waitASec also blocks the dialog input further down.
@@ -188,7 +186,7 @@ public class DialogSTSP06 : MonoBehaviour
 		// This fade runs at 1 alpha per second and uses the box alpha as its clock. A full box at
 		// alpha 1 takes about one second at any frame rate. Names and text fade at the same rate
 		// but are not checked, so they can stop slightly above or below zero.
-		if (closeAll == ada)
+		if (closeAll == true)
 		{
 			if (!(dialogAlpha.material.color.a <= 0))
 			{
@@ -376,7 +374,7 @@ public class DialogSTSP06 : MonoBehaviour
 		}
 		// The fade-in is skipped while a close is running. Otherwise it would zero the alphas and
 		// undo the fade-out.
-		if (fadeInAll == ada && !closeAll)
+		if (fadeInAll == true && !closeAll)
 		{
 			int num44 = 0;
 			Color color14 = guiDialogText.material.color;
@@ -649,7 +647,7 @@ public class DialogSTSP06 : MonoBehaviour
 					whosTalking = 2;
 				}
 			}
-			else if (dialogIndex == 1 && hasClicked == ada)
+			else if (dialogIndex == 1 && hasClicked == true)
 			{
 				fadeInAll = true;
 				talkOrExclam = 1;
@@ -657,7 +655,7 @@ public class DialogSTSP06 : MonoBehaviour
 				guiDialogText.text = "\nWhaaaaaaaaaaaaaaaaaaat?!";
 				hasClicked = false;
 			}
-			else if (dialogIndex == 2 && hasClicked == ada)
+			else if (dialogIndex == 2 && hasClicked == true)
 			{
 				fadeInAll = true;
 				sela = 1;
@@ -666,7 +664,7 @@ public class DialogSTSP06 : MonoBehaviour
 				talkOrExclam = 2;
 				hasClicked = false;
 			}
-			else if (dialogIndex == 3 && hasClicked == ada)
+			else if (dialogIndex == 3 && hasClicked == true)
 			{
 				fadeInAll = true;
 				talkOrExclam = 1;
@@ -674,7 +672,7 @@ public class DialogSTSP06 : MonoBehaviour
 				guiDialogText.text = "\nPlease format my conscience and\nsell my parts to another captain online...";
 				hasClicked = false;
 			}
-			else if (dialogIndex == 4 && hasClicked == ada)
+			else if (dialogIndex == 4 && hasClicked == true)
 			{
 				fadeInAll = true;
 				sela = 4;
@@ -683,7 +681,7 @@ public class DialogSTSP06 : MonoBehaviour
 				talkOrExclam = 2;
 				hasClicked = false;
 			}
-			else if (dialogIndex == 5 && hasClicked == ada)
+			else if (dialogIndex == 5 && hasClicked == true)
 			{
 				// The closing step runs on the press after the last line. It fades everything out,
 				// queues the code-8 reset and reports 1 to the level.
@@ -716,7 +714,7 @@ public class DialogSTSP06 : MonoBehaviour
 					whosTalking = 1;
 				}
 			}
-			else if (dialogIndex == 1 && hasClicked == ada)
+			else if (dialogIndex == 1 && hasClicked == true)
 			{
 				fadeInAll = true;
 				talkOrExclam = 1;
@@ -724,7 +722,7 @@ public class DialogSTSP06 : MonoBehaviour
 				guiDialogText.text = "\nI don't want to go\nto their homeworld!";
 				hasClicked = false;
 			}
-			else if (dialogIndex == 2 && hasClicked == ada)
+			else if (dialogIndex == 2 && hasClicked == true)
 			{
 				fadeInAll = true;
 				sela = 3;
@@ -732,7 +730,7 @@ public class DialogSTSP06 : MonoBehaviour
 				guiDialogText.text = "\nWho cares about what you want?\nYou're a Robot! Let's go!";
 				hasClicked = false;
 			}
-			else if (dialogIndex == 3 && hasClicked == ada)
+			else if (dialogIndex == 3 && hasClicked == true)
 			{
 				// This conversation reports 2 to the level when it ends.
 				guiDialogText.text = string.Empty;

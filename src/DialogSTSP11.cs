@@ -70,8 +70,6 @@ public class DialogSTSP11 : MonoBehaviour
 	/// </summary>
 	public  virtual void Update()
 	{
-		// Always true, so the comparisons against ads are plain tests of the flag.
-		var ads = true;
 		// Each warning branch shows the exclamation icon, makes the box and name fully opaque and
 		// starts the timer. It then sets hurt to 9 so it does not retrigger next frame.
 		if (hurt == 1)
@@ -205,7 +203,7 @@ public class DialogSTSP11 : MonoBehaviour
 				}
 			}
 		}
-		if (closeAll == ads)
+		if (closeAll == true)
 		{
 			if (!(dialogAlpha.material.color.a <= 0))
 			{
@@ -501,7 +499,7 @@ public class DialogSTSP11 : MonoBehaviour
 		}
 		// This is skipped while closing, so a fade-in cannot fight a fade-out in the same frame.
 		// Clearing the three opaque flags starts the fade-ins below.
-		if (fadeInAll == ads)
+		if (fadeInAll == true)
 		{
 			if (!closeAll)
 			{
@@ -883,7 +881,7 @@ public class DialogSTSP11 : MonoBehaviour
 			{
 				// Each line sets fadeInAll and the speaker together so that the new name and text
 				// fade in together.
-				if ((dialogIndex == 1 && hasClicked == ads))
+				if ((dialogIndex == 1 && hasClicked == true))
 				{
 					fadeInAll = true;
 					whosTalking = 2;
@@ -893,7 +891,7 @@ public class DialogSTSP11 : MonoBehaviour
 				}
 				else
 				{
-					if ((dialogIndex == 2 && hasClicked == ads))
+					if ((dialogIndex == 2 && hasClicked == true))
 					{
 						fadeInAll = true;
 						whosTalking = 1;
@@ -905,7 +903,7 @@ public class DialogSTSP11 : MonoBehaviour
 					{
 						// sela must be set before whosTalking = 2, because the speaker block reads
 						// it and then clears it.
-						if ((dialogIndex == 3 && hasClicked == ads))
+						if ((dialogIndex == 3 && hasClicked == true))
 						{
 							fadeInAll = true;
 							sela = 4;
@@ -918,7 +916,7 @@ public class DialogSTSP11 : MonoBehaviour
 						{
 							// The final step mirrors the skip path and reports dialog 1 as
 							// finished to the level manager.
-							if ((dialogIndex == 4 && hasClicked == ads))
+							if ((dialogIndex == 4 && hasClicked == true))
 							{
 								guiDialogText.text = String.Empty;
 								bottetar.Play("BotteOut");
@@ -957,7 +955,7 @@ public class DialogSTSP11 : MonoBehaviour
 			}
 			else
 			{
-				if ((dialogIndex == 1 && hasClicked == ads))
+				if ((dialogIndex == 1 && hasClicked == true))
 				{
 					fadeInAll = true;
 					talkOrExclam = 1;
@@ -967,7 +965,7 @@ public class DialogSTSP11 : MonoBehaviour
 				}
 				else
 				{
-					if ((dialogIndex == 2 && hasClicked == ads))
+					if ((dialogIndex == 2 && hasClicked == true))
 					{
 						fadeInAll = true;
 						// This line sets no icon code, so whatever icon is currently shown stays.
@@ -978,7 +976,7 @@ public class DialogSTSP11 : MonoBehaviour
 					}
 					else
 					{
-						if ((dialogIndex == 3 && hasClicked == ads))
+						if ((dialogIndex == 3 && hasClicked == true))
 						{
 							guiDialogText.text = String.Empty;
 							bottetar.Play("BotteOut");

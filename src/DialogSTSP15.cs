@@ -90,8 +90,6 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 	
 	public virtual void Update()
 	{
-		// Always true; the comparisons against ads behave like plain truth tests.
-		bool ads = true;
 		
 		#region for whatever is happening to bot
 		// Each warning shows the exclamation bubble at full alpha and sets hurt to 9, so the setup
@@ -163,7 +161,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 		#region CloseSelaBotte
 		// Fades the box, name and text by one alpha unit per second, so a fully opaque box takes
 		// about one second; talkOrExclam returns to 0 only once the box alpha has reached 0.
-		if (closeAll == ads)
+		if (closeAll == true)
 		{
 			if (dialogAlpha.material.color.a > 0)
 			{
@@ -263,7 +261,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 		#region enables all dialog status
 		// Starts a new line from alpha 0 and lets the three fade-ins below raise it; skipped while
 		// a close fade is running so the two do not fight.
-		if (fadeInAll == ads && closeAll == false)
+		if (fadeInAll == true && closeAll == false)
 		{
 			SetAlpha(guiDialogText.material, 0);
 			SetAlpha(guiNames.material, 0);
@@ -457,7 +455,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			#endregion
 			
 			#region 1
-			if (dialogIndex == 1 && hasClicked == ads)//1
+			if (dialogIndex == 1 && hasClicked == true)//1
 			{
 				fadeInAll = true;
 				// Overwritten further down before the bubble is applied, so only the last
@@ -474,7 +472,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			#endregion
 			
 			#region 2
-			if (dialogIndex == 2 && hasClicked == ads)//2
+			if (dialogIndex == 2 && hasClicked == true)//2
 			{
 				fadeInAll = true;
 				talkOrExclam = 2; // exclam
@@ -489,7 +487,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			
 			#region 3 "END"
 			// Last line of dialog 1; it plays BunnyOut and SelaOut but not BotteOut.
-			if (dialogIndex == 3 && hasClicked == ads)//3
+			if (dialogIndex == 3 && hasClicked == true)//3
 			{
 				guiDialogText.text = string.Empty;
 				bunnytar.Play("BunnyOut");
@@ -531,7 +529,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			#endregion
 			
 			#region 1
-			else if (dialogIndex == 1 && hasClicked == ads)//1
+			else if (dialogIndex == 1 && hasClicked == true)//1
 			{
 				fadeInAll = true;
 				talkOrExclam = 1; // talking
@@ -543,7 +541,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			#endregion
 			
 			#region 2
-			else if (dialogIndex == 2 && hasClicked == ads)//2
+			else if (dialogIndex == 2 && hasClicked == true)//2
 			{
 				fadeInAll = true;
 				sela = 1; // happy
@@ -555,7 +553,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			#endregion
 			
 			#region 3
-			else if (dialogIndex == 3 && hasClicked == ads)//3
+			else if (dialogIndex == 3 && hasClicked == true)//3
 			{
 				fadeInAll = true;
 				talkOrExclam = 1; // talking
@@ -567,7 +565,7 @@ public class DialogSTSP15 : MonoBehaviour // stsp dialog for the Level15Waves
 			#endregion
 			
 			#region 4
-			else if (dialogIndex == 4 && hasClicked == ads)//4
+			else if (dialogIndex == 4 && hasClicked == true)//4
 			{
 				guiDialogText.text = string.Empty;
 				bottetar.Play("BotteOut");

@@ -60,7 +60,6 @@ public class DialogSTSP21 : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool THIS_TRUE = true;
 		// Warnings 1 to 6 show the panel at full alpha right away, then move to state 9. State 9
 		// waits until waitASec has passed, then hides Botte and starts the fade out.
 		if(hurt == 1)
@@ -159,7 +158,7 @@ public class DialogSTSP21 : MonoBehaviour {
 		// Fades the panel, name and text out by 1 alpha per second, so from full alpha this takes
 		// about 1 s. The test is on the panel's alpha only, and each step can take it slightly
 		// below 0.
-		if(closeAll == THIS_TRUE)
+		if(closeAll == true)
 			{
 				if(dialogAlpha.material.color.a > 0)
 				{
@@ -280,7 +279,7 @@ public class DialogSTSP21 : MonoBehaviour {
 		#region FADE IN
 		// A fade-in only starts if no close is running. The alphas reset to 0 and each part climbs
 		// to 1 at 1 per second.
-		if(fadeInAll == THIS_TRUE)
+		if(fadeInAll == true)
 			{
 				if(closeAll == false)
 				{

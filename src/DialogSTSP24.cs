@@ -118,8 +118,6 @@ public class  DialogSTSP24 : MonoBehaviour
 	// Update is called once per frame	
 	public void Update ()
 	{
-		// Do it once!
-		bool doItOnceBoolean = true;
 		
 		// Hurt?
 		if (hurt == 1)
@@ -198,7 +196,7 @@ public class  DialogSTSP24 : MonoBehaviour
 
 		
 		// Close all (alpha dialog)
-		if (closeAll == doItOnceBoolean)
+		if (closeAll == true)
 		{
 			// Each second removes 1 of alpha, so a fully opaque box takes about one second to
 			// vanish. The name and text follow in step with the window alpha.
@@ -305,7 +303,7 @@ public class  DialogSTSP24 : MonoBehaviour
 		
 		// Zeroing all alphas and clearing the three opaque flags restarts a one-second fade-in.
 		// This is skipped while closing, so the two fades never fight.
-		if (fadeInAll == doItOnceBoolean && !closeAll)
+		if (fadeInAll == true && !closeAll)
 		{
 			SetAlpha(guiDialogText.material, 0);
 			SetAlpha(guiNames.material, 0);
@@ -317,7 +315,7 @@ public class  DialogSTSP24 : MonoBehaviour
 		}
 		
 		// Fade in the text
-		if (guiTextIsOpaque != doItOnceBoolean && !closeAll)
+		if (!guiTextIsOpaque && !closeAll)
 		{
 			// Alpha rises by 1 per second and may go slightly past 1 on the last frame before the
 			// flag stops it.
@@ -328,7 +326,7 @@ public class  DialogSTSP24 : MonoBehaviour
 		}
 		
 		// Fade in the name
-		if (guinameIsOpaque != doItOnceBoolean && !closeAll)
+		if (!guinameIsOpaque && !closeAll)
 		{
 			if (guiNames.material.color.a < 1)
 			SetAlpha(guiNames.material, guiNames.material.color.a + 1 * Time.deltaTime);
@@ -337,7 +335,7 @@ public class  DialogSTSP24 : MonoBehaviour
 		}
 		
 		// Fade in the dialog window and its graphics!
-		if (talkIsOpaque != doItOnceBoolean && !closeAll)
+		if (!talkIsOpaque && !closeAll)
 		{
 			if (dialogAlpha.material.color.a < 1)
 			SetAlpha(dialogAlpha.material, dialogAlpha.material.color.a + 1 * Time.deltaTime);
@@ -416,7 +414,7 @@ public class  DialogSTSP24 : MonoBehaviour
 		
 		// OFF BY USER -- THAT MEANS WE GO TO LEVEL !
 		if (whichDialog != 0)
-		if (hasClicked != doItOnceBoolean)
+		if (!hasClicked)
 		if (Time.time > waitASec)
 		if (Input.GetButtonUp("ELight"))
 		{
@@ -483,7 +481,7 @@ public class  DialogSTSP24 : MonoBehaviour
 			}
 			// Each step needs both its index and a fresh click, so a line is set up once and not
 			// on every frame.
-			if (dialogIndex == 1 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 1 && hasClicked == true)
 			{
 				fadeInAll 		= true;
 				talkOrExclam	= 1;
@@ -493,7 +491,7 @@ public class  DialogSTSP24 : MonoBehaviour
 				talkOrExclam 	= 2;
 				hasClicked 		= false;
 			}
-			if (dialogIndex == 2 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 2 && hasClicked == true)
 			{
 				fadeInAll 		= true;
 				talkOrExclam 	= 2;
@@ -504,7 +502,7 @@ public class  DialogSTSP24 : MonoBehaviour
 				hasClicked 		= false;
 			}
 			// A click past the last line closes the dialog and reports 1 to the level manager.
-			if (dialogIndex == 3 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 3 && hasClicked == true)
 			{
 				guiDialogText.text  = string.Empty;
 				bunnytar.Play("BunnyOut");
@@ -550,7 +548,7 @@ public class  DialogSTSP24 : MonoBehaviour
 			
 			// The else pairs only this step with the one after it; the indexes are different, so
 			// no two steps ever run on the same frame.
-			if (dialogIndex == 1 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 1 && hasClicked == true)
 			{
 				fadeInAll = true;
 				talkOrExclam = 1;
@@ -562,7 +560,7 @@ public class  DialogSTSP24 : MonoBehaviour
 				hasClicked = false;
 			}
 			else
-			if (dialogIndex == 2 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 2 && hasClicked == true)
 			{
 				fadeInAll = true;
 				sela = 1;
@@ -574,7 +572,7 @@ public class  DialogSTSP24 : MonoBehaviour
 			}
 			
 			
-			if (dialogIndex == 3 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 3 && hasClicked == true)
 			{
 				fadeInAll = true;
 				talkOrExclam = 1;
@@ -586,7 +584,7 @@ public class  DialogSTSP24 : MonoBehaviour
 				hasClicked = false;
 			}
 			else
-			if (dialogIndex == 4 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 4 && hasClicked == true)
 			{
 				fadeInAll = true;
 				sela = 1;
@@ -598,7 +596,7 @@ public class  DialogSTSP24 : MonoBehaviour
 			}
 			
 			// A click past the last line reports 2 and starts the close fade.
-			if (dialogIndex == 5 && hasClicked == doItOnceBoolean)
+			if (dialogIndex == 5 && hasClicked == true)
 			{
 				guiDialogText.text  = string.Empty;
 				bottetar.Play("BotteOut");

@@ -67,7 +67,7 @@ public class DialogSTSP29 : MonoBehaviour
 	}
 	
 	public void Update () 
-	{	bool YAAR = true; 
+	{
 		if(hurt == 1)
 		{	talkOrExclam = 3;
 			bottetar.Play("BotteIn");
@@ -308,7 +308,7 @@ if(dialogIndex == 0)
 		whosTalking = 2;
 	}
 }
-else if(dialogIndex == 1 && hasClicked == YAAR)
+else if(dialogIndex == 1 && hasClicked == true)
 {	fadeInAll = true;
 	talkOrExclam = 1;
 	whosTalking = 1;
@@ -316,7 +316,7 @@ else if(dialogIndex == 1 && hasClicked == YAAR)
 	guiDialogText.text = ("\nAnd lots of eggs...");
 	hasClicked = false;
 }
-else if(dialogIndex == 2 && hasClicked == YAAR)
+else if(dialogIndex == 2 && hasClicked == true)
 {	guiDialogText.text = string.Empty;
 	bottetar.Play("BotteOut");
 	selavatar.Play("SelaOut");
@@ -341,21 +341,21 @@ if(dialogIndex == 0)
 		whosTalking = 2;
 	}
 }
-else if(dialogIndex == 1 && hasClicked == YAAR)
+else if(dialogIndex == 1 && hasClicked == true)
 {	fadeInAll = true;
 	talkOrExclam = 1;
 	whosTalking = 1;
 	guiDialogText.text = ("\nAt last...");
 	hasClicked = false;
 }
-	else if(dialogIndex == 2 && hasClicked == YAAR)
+	else if(dialogIndex == 2 && hasClicked == true)
 {	fadeInAll = true;
 	sela = 4;
 	whosTalking = 2;
 	guiDialogText.text = ("\nYAAAARRRRR!! AT LAST!\nPREPARE FOR BATTLE!");
 	hasClicked = false;
 }
-	else if(dialogIndex == 3 && hasClicked == YAAR)
+	else if(dialogIndex == 3 && hasClicked == true)
 {	guiDialogText.text = string.Empty;
 	bottetar.Play("BotteOut");
 	selavatar.Play("SelaOut");

@@ -91,8 +91,6 @@ public class Level01Waves : MonoBehaviour
 
     public virtual void Update()
     {
-        // Always true, so "== cb" is the same as testing the bool itself.
-        bool cb = true;
 		// The timer counts whole seconds only while not paused, so dialog time is not counted.
 		// oneSecond starts at 0, so the first tick comes on the first frame.
 		if (Time.time >= oneSecond && !paused) {
@@ -161,7 +159,7 @@ public class Level01Waves : MonoBehaviour
 		if (timer == 2 && !onoffSwitch) {
 			HUD.fadeIn = true;
 			onoffSwitch = true;
-		} else if (timer == 4 && onoffSwitch == cb) {
+		} else if (timer == 4 && onoffSwitch == true) {
 			dialog.talkOrExclam = 1;
 			dialog.whichDialog = 1;
 			dialog.fadeInAll = true;
@@ -172,11 +170,11 @@ public class Level01Waves : MonoBehaviour
     		onoffSwitch = false;
 		} else if (timer == 7 && !onoffSwitch) {
 			onoffSwitch = true;
-		} else if (timer == 9 && onoffSwitch == cb) {
+		} else if (timer == 9 && onoffSwitch == true) {
 			dialog.talkOrExclam = 5;
             dialog.fadeInAll = true;
 			onoffSwitch = false;
-		} else if (timer == 12 && onoffSwitch == cb) {
+		} else if (timer == 12 && onoffSwitch == true) {
             dialog.closeAll = true;
 			dialog.bottetar.Play("BotteOut");
 			onoffSwitch = false;
@@ -189,7 +187,7 @@ public class Level01Waves : MonoBehaviour
 			timer = 80;
 			dialogEnd = 0;
         	onoffSwitch = true;
-		} else if (timer == 86 && onoffSwitch == cb) {
+		} else if (timer == 86 && onoffSwitch == true) {
 			scriptP.playerControl = false;
 			HUD.inGame = false;
 			HUD.fadeIn = true;
@@ -203,10 +201,10 @@ public class Level01Waves : MonoBehaviour
 		} else if (timer == 91 && !onoffSwitch) {
 			astroidNest.enabled = true;
 			onoffSwitch = true;
-		} else if (timer == 93 && onoffSwitch == cb) {
+		} else if (timer == 93 && onoffSwitch == true) {
             dialog.hurt = 6;
             onoffSwitch = false;
-		} else if (timer > 93 && !onoffSwitch && astroidNest.isDead == cb) {
+		} else if (timer > 93 && !onoffSwitch && astroidNest.isDead == true) {
             scriptP.playerControl = false;
 			HUD.inGame = false;
 			HUD.fadeIn = true;
@@ -223,7 +221,7 @@ public class Level01Waves : MonoBehaviour
         #region First Level Of Astroids
         // This if has no braces and covers the whole else-if chain below it. At most one asteroid
         // spawns per frame.
-        if (waveAstroidsA == cb)
+        if (waveAstroidsA == true)
             if (Time.timeSinceLevelLoad > astroidPlusNextEnemy && astroidChainSpawn == 0)
             {
 				spawner = ObjectPoolManager.CreatePooled(astroidAGO, new Vector3(-13, 0, spawnZ), Quaternion.identity) as GameObject;

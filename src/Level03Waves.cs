@@ -62,8 +62,6 @@ public class Level03Waves : MonoBehaviour {
 
 	public virtual void  Update (){
   
-        // This is always true, so "onoffSwitch == negExpression" reads as "onoffSwitch is true".
-        bool negExpression = true;
         //what second are we in
         if ((Time.time >= oneSecond) && (!paused))
         {
@@ -102,7 +100,7 @@ public class Level03Waves : MonoBehaviour {
 			// alternation will never match and stalls every later step.
 			onoffSwitch = true;
         }
-		else if (timer == 4 && onoffSwitch == negExpression)
+		else if (timer == 4 && onoffSwitch == true)
         {
             scriptP.playerControl = false;
             dialog.talkOrExclam = 2;
@@ -123,7 +121,7 @@ public class Level03Waves : MonoBehaviour {
 			onoffSwitch = true;
 				
 		}
-		else if (timer == 10 && onoffSwitch == negExpression)
+		else if (timer == 10 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( versGO, new Vector3( 13,0,spawnZ ), alienDirection.rotation ) as GameObject;
 				onoffSwitch = false;
@@ -134,7 +132,7 @@ public class Level03Waves : MonoBehaviour {
 			onoffSwitch = true;
 			
 		}
-		else if (timer == 12 && onoffSwitch == negExpression)
+		else if (timer == 12 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( versGO, new Vector3( 8,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = false;
@@ -145,7 +143,7 @@ public class Level03Waves : MonoBehaviour {
 			onoffSwitch = true;
 			
 		}
-		else if (timer == 14 && onoffSwitch == negExpression)
+		else if (timer == 14 && onoffSwitch == true)
 		{	
 			spawner = ObjectPoolManager.CreatePooled( versGO, new Vector3( 14,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled( versGO, new Vector3( 21,0,spawnZ ), alienDirection.rotation ) as GameObject;
@@ -159,7 +157,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( -12,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 17 && onoffSwitch == negExpression)
+		else if (timer == 17 && onoffSwitch == true)
 		{
             spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( 0,0,spawnZ ), alienDirection.rotation ) as GameObject;
             onoffSwitch = false;
@@ -169,7 +167,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( -15,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 20 && onoffSwitch == negExpression)
+		else if (timer == 20 && onoffSwitch == true)
 		{
             spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(0, 0, spawnZ), alienDirection.rotation) as GameObject;
             onoffSwitch = false;
@@ -179,7 +177,7 @@ public class Level03Waves : MonoBehaviour {
             spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(15, 0, spawnZ), alienDirection.rotation) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 22 && onoffSwitch == negExpression)
+		else if (timer == 22 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( flowerIGO, new Vector3( 0,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = false;
@@ -190,7 +188,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( -20,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 28 && onoffSwitch == negExpression)
+		else if (timer == 28 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( 4,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( 17,0,spawnZ ), alienDirection.rotation ) as GameObject;
@@ -203,7 +201,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( 15,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 32 && onoffSwitch == negExpression)
+		else if (timer == 32 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( -22,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( -7,0,spawnZ ), alienDirection.rotation ) as GameObject;
@@ -215,7 +213,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( flowerIGO, new Vector3( -10,0,spawnZ ), alienDirection.rotation ) as GameObject;
             onoffSwitch = true;
 		}
-		else if (timer == 36 && onoffSwitch == negExpression)
+		else if (timer == 36 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( 12,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( 20,0,spawnZ ), alienDirection.rotation ) as GameObject;
@@ -230,7 +228,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( 25,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 39 && onoffSwitch == negExpression)
+		else if (timer == 39 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( flowerIGO, new Vector3( 25,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = false;
@@ -241,7 +239,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( scarabGO, new Vector3( 0,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}		
-		else if (timer == 42 &&  onoffSwitch == negExpression)
+		else if (timer == 42 &&  onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( astroidFGO, new Vector3( -25,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = false;
@@ -252,7 +250,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( -2,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 50 &&  onoffSwitch == negExpression)
+		else if (timer == 50 &&  onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( -10,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = false;
@@ -262,7 +260,7 @@ public class Level03Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( 25,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = true;
 		}
-		else if (timer == 53 &&  onoffSwitch == negExpression)
+		else if (timer == 53 &&  onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( alienGO, new Vector3( -5,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			onoffSwitch = false;
@@ -281,7 +279,7 @@ public class Level03Waves : MonoBehaviour {
 			onoffSwitch = true;
 			
 		}
-		else if (timer == 58 &&  onoffSwitch == negExpression)
+		else if (timer == 58 &&  onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( 25,0,spawnZ ), alienDirection.rotation ) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( -25,0,spawnZ ), alienDirection.rotation ) as GameObject;
@@ -299,7 +297,7 @@ public class Level03Waves : MonoBehaviour {
 			onoffSwitch = true;
 			
 		}
-		else if (timer == 62 &&  onoffSwitch == negExpression)	
+		else if (timer == 62 &&  onoffSwitch == true)	
 		{
 			
 			spawner = ObjectPoolManager.CreatePooled( fishGO, new Vector3( 22,0,spawnZ ), alienDirection.rotation ) as GameObject;
@@ -315,7 +313,7 @@ public class Level03Waves : MonoBehaviour {
 			
 			onoffSwitch = true;
 		}
-		else if (timer == 73 &&  onoffSwitch == negExpression)
+		else if (timer == 73 &&  onoffSwitch == true)
 		{
             // The second story dialog. It starts from the same switch state that the step at 68
             // left, and pauses the clock until dialogEnd is set.

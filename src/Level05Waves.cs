@@ -75,7 +75,6 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 	/// timer moves past it.
 	/// </summary>
 	public virtual void  Update (){
-		bool b = true;
 		
 		// While paused the timer does not advance and oneSecond goes stale. After unpausing, the
 		// timer ticks on the very next frame and then counts a full second from that point.
@@ -115,7 +114,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		} 
 
-		else if(timer == 4 && onoffSwitch == b) 
+		else if(timer == 4 && onoffSwitch == true) 
 		{
 			scriptP.playerControl = false;
 			dialog.talkOrExclam = 1;
@@ -136,7 +135,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 9 && onoffSwitch == b) 
+		else if(timer == 9 && onoffSwitch == true) 
 		{ 
 			spawner = ObjectPoolManager.CreatePooled(versGO, new UnityEngine.Vector3(-25, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(versGO, new UnityEngine.Vector3(25, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -154,7 +153,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}		
 		
-		else if(timer == 15 && onoffSwitch == b) 
+		else if(timer == 15 && onoffSwitch == true) 
 		{			
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(-38, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(-30, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -170,7 +169,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 17 && onoffSwitch == b) 
+		else if(timer == 17 && onoffSwitch == true) 
 		{ 	
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(20, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(30, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -186,7 +185,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}		
 		
-		else if(timer == 19 && onoffSwitch == b) 
+		else if(timer == 19 && onoffSwitch == true) 
 		{ 		
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(15, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(5, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -208,7 +207,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 26 && onoffSwitch == b) 
+		else if(timer == 26 && onoffSwitch == true) 
 		{ 				
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new UnityEngine.Vector3(-25, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new UnityEngine.Vector3(-19, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -226,7 +225,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 28 && onoffSwitch == b) 
+		else if(timer == 28 && onoffSwitch == true) 
 		{ 	
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new UnityEngine.Vector3(-10, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new UnityEngine.Vector3(0, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -245,7 +244,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 30 && onoffSwitch == b) 
+		else if(timer == 30 && onoffSwitch == true) 
 		{ 	
 			spawner = ObjectPoolManager.CreatePooled(versGO, new UnityEngine.Vector3(0, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			
@@ -260,7 +259,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 32 && onoffSwitch == b) 
+		else if(timer == 32 && onoffSwitch == true) 
 		{ 	
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(-22, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new UnityEngine.Vector3(-7, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -284,7 +283,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 		
 		
 		//spawn a hornet
-		else if(timer == 36 && onoffSwitch == b) 
+		else if(timer == 36 && onoffSwitch == true) 
 		{ 				
 			spawner = ObjectPoolManager.CreatePooled(horneyGO, new UnityEngine.Vector3(0, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			
@@ -299,7 +298,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 		}	
 		
 		//spawn some flowers
-		else if(timer == 50 && onoffSwitch == b) 
+		else if(timer == 50 && onoffSwitch == true) 
 		{ 	
 			spawner = ObjectPoolManager.CreatePooled(flowerIGO, new UnityEngine.Vector3(-40, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(flowerIGO, new UnityEngine.Vector3(40, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;
@@ -316,7 +315,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 			onoffSwitch = true;
 		}
 		
-		else if(timer == 62 && onoffSwitch == b) 
+		else if(timer == 62 && onoffSwitch == true) 
 		{ 	
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new UnityEngine.Vector3(-22, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new UnityEngine.Vector3(22, 0, spawnZ), alienDirection.rotation) as UnityEngine.GameObject;	
@@ -331,7 +330,7 @@ public class Level05Waves : UnityEngine.MonoBehaviour
 		}
 		
 		//boss dialog
-		else if(timer == 76 && onoffSwitch == b) 
+		else if(timer == 76 && onoffSwitch == true) 
 		{ 
 			scriptP.playerControl = false;
 			

@@ -100,8 +100,6 @@ public class Level07Waves : MonoBehaviour
 	public void Update()
 	{
 		
-		// Always true. Comparing onoffSwitch with it is the same as testing onoffSwitch directly.
-		bool boolTrue = true;
 
 		//-- START OF TIMER --//
 		
@@ -141,7 +139,7 @@ public class Level07Waves : MonoBehaviour
 			HUD.fadeIn = true;
 			onoffSwitch = true;
 			
-		} else if (timer == 4 && onoffSwitch == boolTrue){
+		} else if (timer == 4 && onoffSwitch == true){
 			// Second 4 opens intro dialog 1. timer jumps to 6 and stays frozen by paused until
 			// dialogEnd is 1 or 2. The ticks after that reach 8 with onoffSwitch false, which is
 			// what the first wave step needs.
@@ -166,7 +164,7 @@ public class Level07Waves : MonoBehaviour
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO, new Vector3( -10,0,spawnZ), alienDirection.rotation) as GameObject;
 			onoffSwitch = true;
 			
-		} else if (timer == 10 && onoffSwitch == boolTrue){
+		} else if (timer == 10 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(leafMid, new Vector3( -10,0,spawnZ+10), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(leafSmall, new Vector3( -30,0,spawnZ+25), alienDirection.rotation) as GameObject;
@@ -187,7 +185,7 @@ public class Level07Waves : MonoBehaviour
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO, new Vector3( -40,0,spawnZ), Quaternion.Euler(0, 145, 0)) as GameObject;
 			onoffSwitch = true;
 			
-		} else if (timer == 13 && onoffSwitch == boolTrue){
+		} else if (timer == 13 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO, new Vector3( 40,0,spawnZ), Quaternion.Euler(0, -145, 0)) as GameObject;
 			onoffSwitch = false;
 			
@@ -200,7 +198,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//6
-		else if (timer == 20 && onoffSwitch == boolTrue){
+		else if (timer == 20 && onoffSwitch == true){
 			// Mushrooms are placed at y -20, below the play plane used by the other spawns.
 			spawner = ObjectPoolManager.CreatePooled(mushL, new Vector3( -20,-20,spawnZ+20), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO, new Vector3( 28,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -218,7 +216,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//9
-		else if (timer == 24 && onoffSwitch == boolTrue){
+		else if (timer == 24 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(leafBig, new Vector3( 35,0,spawnZ+20), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3( 20,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3( 10,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -234,7 +232,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//10
-		else if (timer == 29 && onoffSwitch == boolTrue){
+		else if (timer == 29 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(leafBig, new Vector3( -4,0,spawnZ+20), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(leafMid, new Vector3( 37,0,spawnZ+30), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3( 20,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -254,7 +252,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//14-19.5
-		else if (timer == 35 && onoffSwitch == boolTrue){
+		else if (timer == 35 && onoffSwitch == true){
 			
 			// A diagonal line: each one is 5 further in x and 3 further in z than the one before.
 			spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3( -10,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -279,7 +277,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//19
-		else if (timer == 44 && onoffSwitch == boolTrue){
+		else if (timer == 44 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(leafSmall, new Vector3( -20,0,spawnZ+20), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(leafSmall, new Vector3( -30,0,spawnZ+30), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(leafMid, new Vector3( -35,0,spawnZ+10), alienDirection.rotation) as GameObject;
@@ -295,7 +293,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//21.5
-		else if (timer == 49 && onoffSwitch == boolTrue){
+		else if (timer == 49 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(mushL, new Vector3( 30,-20,spawnZ+20), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(mushR, new Vector3( -20,-20,spawnZ+40), alienDirection.rotation) as GameObject;
 			onoffSwitch = false;
@@ -305,7 +303,7 @@ public class Level07Waves : MonoBehaviour
 			spawner = ObjectPoolManager.CreatePooled(scarabGO, new Vector3( -4,0,spawnZ), alienDirection.rotation) as GameObject;
 			onoffSwitch = true;
 			
-		} else if (timer == 53 && onoffSwitch == boolTrue){
+		} else if (timer == 53 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(scarabGO, new Vector3( 4,0,spawnZ), alienDirection.rotation) as GameObject;
 			onoffSwitch = false;
 			
@@ -319,7 +317,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//27
-		else if (timer == 58 && onoffSwitch == boolTrue){
+		else if (timer == 58 && onoffSwitch == true){
 			spawner = ObjectPoolManager.CreatePooled(pic, new Vector3( 48,0,spawnZ+20), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(pic, new Vector3( -30,0,spawnZ+30), alienDirection.rotation) as GameObject;
 			
@@ -337,7 +335,7 @@ public class Level07Waves : MonoBehaviour
 			onoffSwitch = true;
 			
 		}//30
-		else if (timer == 64 && onoffSwitch == boolTrue){
+		else if (timer == 64 && onoffSwitch == true){
 			
 			// Largest z offsets in the level, so these appear last. This is the final spawn, and
 			// it leaves onoffSwitch false as the end step at 82 requires.

@@ -108,8 +108,6 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// Always true, so comparing onoffSwitch to test is the same as testing onoffSwitch itself.
-		bool test = true;
 		// The clock advances only while not paused, and at most once per second. oneSecond starts
 		// at 0, so the first unpaused frame ticks the timer straight to 1. Time.time keeps running
 		// during a pause, so the first frame after unpausing usually ticks at once.
@@ -169,7 +167,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.HUD.fadeIn = true;
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 4 && this.onoffSwitch == test )
+		else if ( this.timer == 4 && this.onoffSwitch == true )
 		{
 			this.scriptP.playerControl = false;
 			// Opens the intro dialog (dialog 1). Unlike the later dialogs, hurt and closeAll are
@@ -261,7 +259,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			// This hands over to the step at 12, which expects onoffSwitch to be true.
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 12 && this.onoffSwitch == test )
+		else if ( this.timer == 12 && this.onoffSwitch == true )
 		{
 			// From here on, enemy waves spawn in one row at spawnZ and use alienDirection's
 			// rotation, unless an explicit rotation is given.
@@ -283,7 +281,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.versGO, new UnityEngine.Vector3( ( float ) 0, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 18 && this.onoffSwitch == test )
+		else if ( this.timer == 18 && this.onoffSwitch == true )
 		{
 			// bunnyGGO uses an explicit Y angle instead of alienDirection. In this schedule,
 			// spawns on the left side get positive angles and spawns on the right get negative
@@ -304,7 +302,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.versGO, new UnityEngine.Vector3( ( float ) 0, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 25 && this.onoffSwitch == test )
+		else if ( this.timer == 25 && this.onoffSwitch == true )
 		{
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.bunnyGGO, new UnityEngine.Vector3( ( float ) - 32, ( float ) 0, this.spawnZ ), UnityEngine.Quaternion.Euler( ( float ) 0, ( float ) 165, ( float ) 0 ) ) );
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.bunnyBGO, new UnityEngine.Vector3( ( float ) 25, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
@@ -322,7 +320,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.bunnyBGO, new UnityEngine.Vector3( ( float ) 0, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 30 && this.onoffSwitch == test )
+		else if ( this.timer == 30 && this.onoffSwitch == true )
 		{
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) 4, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) 26, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
@@ -350,7 +348,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.leafBig, new UnityEngine.Vector3( ( float ) - 45, ( float ) 0, this.spawnZ + 67 ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 36 && this.onoffSwitch == test )
+		else if ( this.timer == 36 && this.onoffSwitch == true )
 		{
 			// The same nine-ant spread is repeated at 30, 36 and 40. Changing one of these steps
 			// leaves the other two as they are.
@@ -377,7 +375,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) 0, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 40 && this.onoffSwitch == test )
+		else if ( this.timer == 40 && this.onoffSwitch == true )
 		{
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) 4, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) 26, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
@@ -405,7 +403,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) - 40, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 45 && this.onoffSwitch == test )
+		else if ( this.timer == 45 && this.onoffSwitch == true )
 		{
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.bunnyBGO, new UnityEngine.Vector3( ( float ) - 15, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.bunnyBGO, new UnityEngine.Vector3( ( float ) - 35, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
@@ -428,7 +426,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.spawner = ( (UnityEngine.GameObject) ObjectPoolManager.CreatePooled( this.antsGO, new UnityEngine.Vector3( ( float ) - 40, ( float ) 0, this.spawnZ ), this.alienDirection.rotation ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 52 && this.onoffSwitch == test )
+		else if ( this.timer == 52 && this.onoffSwitch == true )
 		{
 			// The obstacle layout from 33 is combined here with angled bunnyGGO spawns and a
 			// bunnyBGO row, making this the densest wave before the pause.
@@ -467,7 +465,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			// clear before the mid-level dialog.
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer == 68 && this.onoffSwitch == test )
+		else if ( this.timer == 68 && this.onoffSwitch == true )
 		{
 			// Opens the mid-level dialog (dialog 2) after clearing hurt and closeAll, and freezes
 			// the clock. onoffSwitch is left false, which is what the step at 91 expects once
@@ -493,7 +491,7 @@ public class Level12Waves : UnityEngine.MonoBehaviour
 			this.BunnyP = ( ( scriptBunnyP ) ( (scriptBunnyP) this.spawner.GetComponent( typeof( scriptBunnyP ) ) ) );
 			this.onoffSwitch = true;
 		}
-		else if ( this.timer > 91 && this.timer < 5000 && this.BunnyP.life <= 0 && this.onoffSwitch == test )
+		else if ( this.timer > 91 && this.timer < 5000 && this.BunnyP.life <= 0 && this.onoffSwitch == true )
 		{
 			// Moves the clock past every wave value to start the ending countdown. The closing
 			// dialog opens 7 ticks later, at 5007.

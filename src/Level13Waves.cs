@@ -102,9 +102,6 @@ public class Level13Waves : MonoBehaviour {
 	}
 	
 	public void Update () {
-		// This is a constant true, so the comparisons against turnOn behave the same as testing
-		// onoffSwitch directly.
-		bool turnOn = true;
 		//add to timer every second and print it, if not paused
 		if (Time.time >= oneSecond && !paused){
 			timer++;
@@ -140,7 +137,7 @@ public class Level13Waves : MonoBehaviour {
 			HUD.fadeIn = true;
 			
 			onoffSwitch =true;
-		} else if (timer == 4 && onoffSwitch == turnOn){
+		} else if (timer == 4 && onoffSwitch == true){
 			scriptP.playerControl = false;
 			
 			dialog.talkOrExclam = 1;
@@ -162,7 +159,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			onoffSwitch =true;
 		
-		} else if (timer == 9 && onoffSwitch == turnOn){
+		} else if (timer == 9 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-20,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -187,7 +184,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			onoffSwitch =true;
 		
-		} else if (timer == 11 && onoffSwitch == turnOn){
+		} else if (timer == 11 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-20,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -211,7 +208,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			onoffSwitch =true;
 		
-		} else if (timer == 13 && onoffSwitch == turnOn){
+		} else if (timer == 13 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-20,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -232,7 +229,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			onoffSwitch =true;
 		
-		} else if (timer == 15 && onoffSwitch == turnOn){
+		} else if (timer == 15 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-20,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -253,7 +250,7 @@ public class Level13Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(30,0,spawnZ), alienDirection.rotation) as GameObject;
 			
 			onoffSwitch =true;
-		} else if (timer == 20 && onoffSwitch == turnOn){
+		} else if (timer == 20 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-20,0,spawnZ+2), alienDirection.rotation) as GameObject;
@@ -274,7 +271,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			
 			onoffSwitch =true;
-		} else if (timer == 24 && onoffSwitch == turnOn){
+		} else if (timer == 24 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -296,7 +293,7 @@ public class Level13Waves : MonoBehaviour {
 
 			
 			onoffSwitch =true;
-		} else if (timer == 26 && onoffSwitch == turnOn){
+		} else if (timer == 26 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -331,7 +328,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			
 			onoffSwitch =true;
-		} else if (timer == 28 && onoffSwitch == turnOn){
+		} else if (timer == 28 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -363,7 +360,7 @@ public class Level13Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(-40,0,spawnZ), alienDirection.rotation) as GameObject;
 			
 			onoffSwitch =true;
-		} else if (timer == 30 && onoffSwitch == turnOn){
+		} else if (timer == 30 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -395,7 +392,7 @@ public class Level13Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(-40,0,spawnZ), alienDirection.rotation) as GameObject;
 			
 			onoffSwitch =true;
-		} else if (timer == 33 && onoffSwitch == turnOn){
+		} else if (timer == 33 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -414,7 +411,7 @@ public class Level13Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled(horneyGO, new Vector3(-30,0,spawnZ), alienDirection.rotation) as GameObject;
 			
 			onoffSwitch =true;
-		} else if (timer == 45 && onoffSwitch == turnOn){
+		} else if (timer == 45 && onoffSwitch == true){
 			
 			// The flowers sit in the left lanes here and are mirrored to the right at 55.
 			spawner = ObjectPoolManager.CreatePooled(flowerIGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
@@ -429,7 +426,7 @@ public class Level13Waves : MonoBehaviour {
 			spawner = ObjectPoolManager.CreatePooled(horneyGO, new Vector3(-30,0,spawnZ), alienDirection.rotation) as GameObject;
 			
 			onoffSwitch =true;
-		} else if (timer == 55 && onoffSwitch == turnOn){
+		} else if (timer == 55 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(flowerIGO, new Vector3(25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(flowerIGO, new Vector3(40,0,spawnZ+4), alienDirection.rotation) as GameObject;
@@ -445,7 +442,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			
 			onoffSwitch =true;
-		} else if (timer == 65 && onoffSwitch == turnOn){
+		} else if (timer == 65 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -478,7 +475,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			
 			onoffSwitch =true;
-		} else if (timer == 67 && onoffSwitch == turnOn){
+		} else if (timer == 67 && onoffSwitch == true){
 			
 			spawner = ObjectPoolManager.CreatePooled(astroidGGO, new Vector3(-25,0,spawnZ), alienDirection.rotation) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(astroidDGO, new Vector3(-40,0,spawnZ+1), alienDirection.rotation) as GameObject;
@@ -503,7 +500,7 @@ public class Level13Waves : MonoBehaviour {
 			
 			paused = true;
 			onoffSwitch =true;
-		} else if (timer == 91 && onoffSwitch == turnOn){
+		} else if (timer == 91 && onoffSwitch == true){
 			// A missing "LVL" key reads as 0 here, so a first save also unlocks level 14.
 			if(PlayerPrefs.GetInt("LVL") < 14)
 				PlayerPrefs.SetInt("LVL", 14);

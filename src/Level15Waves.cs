@@ -66,9 +66,6 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// Always true; comparing onoffSwitch against it is the same as testing onoffSwitch ==
-		// true.
-		bool instaEnemyOnOff = true;
 		// oneSecond starts at 0, so the first frame already counts second 1. While paused the
 		// count stops but oneSecond is not moved, so the first frame after unpausing ticks at
 		// once.
@@ -122,7 +119,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 			// becomes 1, so the first wave at 8 waits for the dialogue to end.
 			if (this.timer == 4)
 			{
-				if (this.onoffSwitch == instaEnemyOnOff)
+				if (this.onoffSwitch == true)
 				{
 					this.scriptP.playerControl = false;
 					this.dialog.talkOrExclam = 1;
@@ -168,7 +165,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 				{
 					if (this.timer == 10)
 					{
-						if (this.onoffSwitch == instaEnemyOnOff)
+						if (this.onoffSwitch == true)
 						{
 							// Mirrored angles of 170 and -170 degrees send the pair in from both
 							// sides at a slant toward the middle.
@@ -198,7 +195,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 						{
 							if (this.timer == 15)
 							{
-								if (this.onoffSwitch == instaEnemyOnOff)
+								if (this.onoffSwitch == true)
 								{
 									this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyGGO, new UnityEngine.Vector3(-40, 0, this.spawnZ), UnityEngine.Quaternion.Euler(0, 170, 0))));
 									this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyGGO, new UnityEngine.Vector3(40, 0, this.spawnZ), UnityEngine.Quaternion.Euler(0, -170, 0))));
@@ -231,7 +228,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 								{
 									if (this.timer == 19)
 									{
-										if (this.onoffSwitch == instaEnemyOnOff)
+										if (this.onoffSwitch == true)
 										{
 											// Steeper mirrored angles of 160 and -160 than the
 											// earlier 170 pairs, so these cross the field at a
@@ -274,7 +271,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 										{
 											if (this.timer == 27)
 											{
-												if (this.onoffSwitch == instaEnemyOnOff)
+												if (this.onoffSwitch == true)
 												{
 													this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyGGO, new UnityEngine.Vector3(-20, 0, this.spawnZ), UnityEngine.Quaternion.Euler(0, 160, 0))));
 													this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyGGO, new UnityEngine.Vector3(20, 0, this.spawnZ), UnityEngine.Quaternion.Euler(0, -160, 0))));
@@ -314,7 +311,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 												{
 													if (this.timer == 35)
 													{
-														if (this.onoffSwitch == instaEnemyOnOff)
+														if (this.onoffSwitch == true)
 														{
 															this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.horneyGO, new UnityEngine.Vector3(-20, 0, this.spawnZ), this.alienDirection.rotation)));
 															this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.horneyGO, new UnityEngine.Vector3(20, 0, this.spawnZ), this.alienDirection.rotation)));
@@ -359,7 +356,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 														{
 															if (this.timer == 45)
 															{
-																if (this.onoffSwitch == instaEnemyOnOff)
+																if (this.onoffSwitch == true)
 																{
 																	this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																	this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -388,7 +385,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																{
 																	if (this.timer == 47)
 																	{
-																		if (this.onoffSwitch == instaEnemyOnOff)
+																		if (this.onoffSwitch == true)
 																		{
 																			this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																			this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -426,7 +423,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																		{
 																			if (this.timer == 50)
 																			{
-																				if (this.onoffSwitch == instaEnemyOnOff)
+																				if (this.onoffSwitch == true)
 																				{
 																					this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																					this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -464,7 +461,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																				{
 																					if (this.timer == 55)
 																					{
-																						if (this.onoffSwitch == instaEnemyOnOff)
+																						if (this.onoffSwitch == true)
 																						{
 																							this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.fishGO, new UnityEngine.Vector3(40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
 																							// These bunnyGGO spawns use alienDirection's
@@ -514,7 +511,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																						{
 																							if (this.timer == 59)
 																							{
-																								if (this.onoffSwitch == instaEnemyOnOff)
+																								if (this.onoffSwitch == true)
 																								{
 																									this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.fishGO, new UnityEngine.Vector3(40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
 																									this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.fishGO, new UnityEngine.Vector3(30, 0, this.spawnZ), this.alienDirection.rotation)));
@@ -561,7 +558,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																								{
 																									if (this.timer == 63)
 																									{
-																										if (this.onoffSwitch == instaEnemyOnOff)
+																										if (this.onoffSwitch == true)
 																										{
 																											this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																											this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -595,7 +592,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																										{
 																											if (this.timer == 65)
 																											{
-																												if (this.onoffSwitch == instaEnemyOnOff)
+																												if (this.onoffSwitch == true)
 																												{
 																													this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																													this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -624,7 +621,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																												{
 																													if (this.timer == 67)
 																													{
-																														if (this.onoffSwitch == instaEnemyOnOff)
+																														if (this.onoffSwitch == true)
 																														{
 																															this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyBGO, new UnityEngine.Vector3(40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
 																															this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyBGO, new UnityEngine.Vector3(20, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
@@ -658,7 +655,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																														{
 																															if (this.timer == 69)
 																															{
-																																if (this.onoffSwitch == instaEnemyOnOff)
+																																if (this.onoffSwitch == true)
 																																{
 																																	this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																																	this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -692,7 +689,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																																{
 																																	if (this.timer == 71)
 																																	{
-																																		if (this.onoffSwitch == instaEnemyOnOff)
+																																		if (this.onoffSwitch == true)
 																																		{
 																																			this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidGGO, new UnityEngine.Vector3(-25, 0, (this.spawnZ + 2)), this.alienDirection.rotation)));
 																																			this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.astroidDGO, new UnityEngine.Vector3(-40, 0, (this.spawnZ + 4)), this.alienDirection.rotation)));
@@ -723,7 +720,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																																			// and not scaled by the camera like spawnZ.
 																																			if (this.timer == 76)
 																																			{
-																																				if (this.onoffSwitch == instaEnemyOnOff)
+																																				if (this.onoffSwitch == true)
 																																				{
 																																					this.spawner = ((UnityEngine.GameObject)(ObjectPoolManager.CreatePooled(this.bunnyPGO, new UnityEngine.Vector3(0, 0, 70), this.alienDirection.rotation)));
 																																					// Keeps the boss's component so its life can be
@@ -752,7 +749,7 @@ public class Level15Waves : UnityEngine.MonoBehaviour
 																																					// away and pauses the clock. The unlock and reset
 																																					// happen only when the dialogue later sets dialogEnd
 																																					// to 2.
-																																					if (this.timer == 505 && this.onoffSwitch == instaEnemyOnOff)
+																																					if (this.timer == 505 && this.onoffSwitch == true)
 																																					{
 																																						this.scriptP.playerControl = false;
 																																						this.HUD.inGame = false;

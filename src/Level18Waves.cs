@@ -67,7 +67,6 @@ public class Level18Waves : MonoBehaviour {
 	
 	public virtual void  Update (){
 
-		bool boolean = true;
 		//TESTING
 		if (Input.GetKeyDown ("f")) {
 		    spawner = ObjectPoolManager.CreatePooled(mineGO, new Vector3(0, 0, spawnZ), alienDirection.rotation) as GameObject;
@@ -113,7 +112,7 @@ public class Level18Waves : MonoBehaviour {
 
 
 		////////*************   START DIALOG
-		else if (timer == 4 && onoffSwitch == boolean){
+		else if (timer == 4 && onoffSwitch == true){
 		
 			scriptP.playerControl = false;
 			dialog.talkOrExclam = 1;
@@ -139,7 +138,7 @@ public class Level18Waves : MonoBehaviour {
 			
 			onoffSwitch = true;
 		}
-		else if (timer == 10 && onoffSwitch == boolean){
+		else if (timer == 10 && onoffSwitch == true){
 		
             // A row of 15 ants across x -40 to 40 in steps of 5, with a gap at x 5. Depth offsets
             // from 0 to 28 are mixed so the row arrives ragged and not as a flat line. The same
@@ -183,7 +182,7 @@ public class Level18Waves : MonoBehaviour {
 			onoffSwitch = true;
 		}
 		
-		else if (timer == 16 && onoffSwitch == boolean){
+		else if (timer == 16 && onoffSwitch == true){
 		
             spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0, 180, 0)) as GameObject;
             spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -234,7 +233,7 @@ public class Level18Waves : MonoBehaviour {
             onoffSwitch = true;
 		}
 		
-		else if (timer == 24 && onoffSwitch == boolean){
+		else if (timer == 24 && onoffSwitch == true){
 		
             spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0, 180, 0)) as GameObject;
             spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -276,7 +275,7 @@ public class Level18Waves : MonoBehaviour {
             onoffSwitch = true;
 		}
 		
-		else if (timer == 32 && onoffSwitch == boolean){
+		else if (timer == 32 && onoffSwitch == true){
 		
             // The same 15-slot ragged row as the ant waves, filled with versGO.
             spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -325,7 +324,7 @@ public class Level18Waves : MonoBehaviour {
 		
 		 	onoffSwitch = true;
 		}
-		else if (timer == 40 && onoffSwitch == boolean){
+		else if (timer == 40 && onoffSwitch == true){
 		
             // Tentacles at the outer edges, x of plus and minus 40. This is wider than the first
             // pair at plus and minus 20.
@@ -343,7 +342,7 @@ public class Level18Waves : MonoBehaviour {
 			onoffSwitch = true;
 		}
 		
-		else if (timer == 50 && onoffSwitch == boolean){
+		else if (timer == 50 && onoffSwitch == true){
 		
             // Steps 50 to 55 send one pair of aliens each second. They alternate between x of plus
             // and minus 42 and plus and minus 34, so the pairs zigzag inward and back out.
@@ -360,7 +359,7 @@ public class Level18Waves : MonoBehaviour {
 
 			onoffSwitch = true;
 		}
-		else if (timer == 52 && onoffSwitch == boolean){
+		else if (timer == 52 && onoffSwitch == true){
 		
             spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-42, 0, spawnZ+0), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(42, 0, spawnZ+0), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -375,7 +374,7 @@ public class Level18Waves : MonoBehaviour {
 
 			onoffSwitch = true;
 		}
-		else if (timer == 54 && onoffSwitch == boolean){
+		else if (timer == 54 && onoffSwitch == true){
 		
             spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-42, 0, spawnZ+0), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(42, 0, spawnZ+0), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -392,7 +391,7 @@ public class Level18Waves : MonoBehaviour {
 		}
 		
 		
-		else if (timer == 58 && onoffSwitch == boolean){
+		else if (timer == 58 && onoffSwitch == true){
 		
             // Steps 58 to 61 send flower pairs that move outward each second, at x of plus and
             // minus 10, 20, 30 and 40.
@@ -410,7 +409,7 @@ public class Level18Waves : MonoBehaviour {
 			onoffSwitch = true;
 		}
 		
-		else if (timer == 60 && onoffSwitch == boolean){
+		else if (timer == 60 && onoffSwitch == true){
 		
             spawner = ObjectPoolManager.CreatePooled(flowerIGO, new Vector3(-30, 0, spawnZ+0), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(flowerIGO, new Vector3(30, 0, spawnZ+0), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -428,7 +427,7 @@ public class Level18Waves : MonoBehaviour {
 		
 		
 		////////*************   END DIALOG
-		else if (timer == 75 && onoffSwitch == boolean){
+		else if (timer == 75 && onoffSwitch == true){
 		
 			scriptP.playerControl = false;
 			HUD.inGame = false;

@@ -72,11 +72,9 @@ public class Level19Waves : MonoBehaviour
         if (Input.GetKeyDown("f"))
         spawner = ObjectPoolManager.CreatePooled(mineGO, new Vector3(0, 0, spawnZ), alienDirection.rotation) as GameObject;
 
-        // DoOnce is never changed, so "onoffSwitch == DoOnce" means the same as "onoffSwitch is
-        // true". The steps below alternate between needing the switch true and needing it false.
+        // The steps below alternate between needing the switch true and needing it false.
         // Each step flips it, so the next step can fire and this one cannot fire again. A new step
         // must keep this alternation, or it and its neighbour will be skipped or will repeat.
-        var DoOnce = true;                                   //makes sure ifs only run once
   
     //timer
         if(Time.time >= oneSecond && !paused)
@@ -133,7 +131,7 @@ public class Level19Waves : MonoBehaviour
             onoffSwitch = true;
         }
 
-        else if (timer  == 4 && onoffSwitch == DoOnce)
+        else if (timer  == 4 && onoffSwitch == true)
         {
             // This is the opening dialogue, the first one with talkOrExclam 1. The timer rewrite
             // and pause that follow keep the waves from starting until it ends.
@@ -161,7 +159,7 @@ public class Level19Waves : MonoBehaviour
             onoffSwitch     = true;
         }
 
-        else if(timer == 10 && onoffSwitch == DoOnce) //spear ants
+        else if(timer == 10 && onoffSwitch == true) //spear ants
             {
                 // This formation of 15 runs from x -40 to 40 with staggered depth offsets between
                 // 0 and 28, so the ants do not arrive in one flat row. The same positions are
@@ -204,7 +202,7 @@ public class Level19Waves : MonoBehaviour
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(40, 0, spawnZ+6), Quaternion.Euler(0,180,0)) as GameObject;    
                 onoffSwitch = true;              
             }
-            else if(timer == 14 && onoffSwitch == DoOnce) //spear ants
+            else if(timer == 14 && onoffSwitch == true) //spear ants
             {
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0,180,0)) as GameObject; 
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0,180,0)) as GameObject; 
@@ -242,7 +240,7 @@ public class Level19Waves : MonoBehaviour
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(40, 0, spawnZ+6), Quaternion.Euler(0,180,0)) as GameObject;     
                 onoffSwitch = true;            
             }
-            else if(timer == 18 && onoffSwitch == DoOnce) //spear ants
+            else if(timer == 18 && onoffSwitch == true) //spear ants
             {
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0,180,0)) as GameObject; 
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0,180,0)) as GameObject; 
@@ -284,7 +282,7 @@ public class Level19Waves : MonoBehaviour
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(40, 0, spawnZ+6), Quaternion.Euler(0,180,0)) as GameObject;    
                 onoffSwitch = true;              
             }
-            else if(timer == 22 && onoffSwitch == DoOnce) //vers the prophet
+            else if(timer == 22 && onoffSwitch == true) //vers the prophet
             {
                 // These are the vers volleys. They start two seconds apart and then widen to gaps
                 // of three, five and five seconds (at 22, 25, 30 and 35).
@@ -324,7 +322,7 @@ public class Level19Waves : MonoBehaviour
                 spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(40, 0, spawnZ+6), Quaternion.Euler(0,180,0)) as GameObject;    
                 onoffSwitch = true;               
             }
-            else if(timer == 30 && onoffSwitch == DoOnce) //vers the prophet
+            else if(timer == 30 && onoffSwitch == true) //vers the prophet
             {
                 spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0,180,0)) as GameObject; 
                 spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0,180,0)) as GameObject; 
@@ -362,7 +360,7 @@ public class Level19Waves : MonoBehaviour
                 spawner = ObjectPoolManager.CreatePooled(versGO, new Vector3(40, 0, spawnZ+6), Quaternion.Euler(0,180,0)) as GameObject;    
                 onoffSwitch = true;              
             }
-            else if(timer == 42 && onoffSwitch == DoOnce) //star tentacles
+            else if(timer == 42 && onoffSwitch == true) //star tentacles
             {
                 // A tentacle on each edge follows a seven-second gap after the last vers volley.
                 spawner = ObjectPoolManager.CreatePooled(tentacleGO, new Vector3(-40, 0, spawnZ), Quaternion.Euler(0,180,0)) as GameObject; 
@@ -390,7 +388,7 @@ public class Level19Waves : MonoBehaviour
                 onoffSwitch = true;              
             }  
 
-            else if(timer == 68 && onoffSwitch == DoOnce)
+            else if(timer == 68 && onoffSwitch == true)
             {
                 // After an 18-second gap, two more ant volleys come at 68 and 70.
                 spawner = ObjectPoolManager.CreatePooled(antsGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0,180,0)) as GameObject; 
@@ -430,7 +428,7 @@ public class Level19Waves : MonoBehaviour
                 onoffSwitch = true;              
             }
 
-            else if(timer == 78 && onoffSwitch == DoOnce) //start of exclamation dialog point
+            else if(timer == 78 && onoffSwitch == true) //start of exclamation dialog point
             {
                 // A dialogue starts here. The hurt counter is reset and closeAll is cleared before
                 // fadeInAll is set. This is the second use of the dialogue, with talkOrExclam and

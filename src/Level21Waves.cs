@@ -84,7 +84,6 @@ public class Level21Waves : MonoBehaviour
 	
 	public virtual void  Update () 
 	{
-		bool theVall = true;  //Test
 		// Test to activate a prefab
  		if ( Input.GetKeyDown("f"))
         {
@@ -147,7 +146,7 @@ public class Level21Waves : MonoBehaviour
 			onoffSwitch = true;		// Function: Switch On-Off
 		}
 		// Dialog
-		else if (timer == 4 && onoffSwitch == theVall)  // Step 4: Player control is off, talk with Vers
+		else if (timer == 4 && onoffSwitch == true)  // Step 4: Player control is off, talk with Vers
 		{
 			scriptP.playerControl = false;	// Function: Player Control off
 			dialog.talkOrExclam = 1;		// Talk object
@@ -180,7 +179,7 @@ public class Level21Waves : MonoBehaviour
 			// being spawned again on the next frames while timer is still 8.
 			onoffSwitch = true;
 		}
-		else if (timer == 10 && onoffSwitch == theVall)			// Step 10: Spawns an army of Ants, Fish & Scarab (6ants -> 2fish & 2scarab)
+		else if (timer == 10 && onoffSwitch == true)			// Step 10: Spawns an army of Ants, Fish & Scarab (6ants -> 2fish & 2scarab)
 		{
 			// Ten units in one row at spawnZ, all at yaw 180 so they face the player. Lane order
 			// from left to right is ants, fish, ants, scarab, ants, ants, scarab, ants, fish,
@@ -218,7 +217,7 @@ public class Level21Waves : MonoBehaviour
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(mineGO, new Vector3(40.0f, 0, spawnZ), Quaternion.Euler(0, 180, 0));
 			onoffSwitch = true;
 		}
-		else if (timer == 20 && onoffSwitch == theVall)			// Step 20: a few more Mines
+		else if (timer == 20 && onoffSwitch == true)			// Step 20: a few more Mines
 		{
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(mineGO, new Vector3(-40.0f, 0, spawnZ), Quaternion.Euler(0, 180, 0));
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(mineGO, new Vector3(-35.0f, 0, spawnZ), Quaternion.Euler(0, 180, 0));
@@ -259,7 +258,7 @@ public class Level21Waves : MonoBehaviour
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(antsGO, new Vector3(40.0f, 0, spawnZ+6), Quaternion.Euler(0, 180, 0));
 			onoffSwitch = true;
 		}
-		else if (timer == 30 && onoffSwitch == theVall)			// Step 30: 2 Horneys (Slingshot Horney)
+		else if (timer == 30 && onoffSwitch == true)			// Step 30: 2 Horneys (Slingshot Horney)
 		{
 			// The pair sits 10 units further out than spawnZ, at x = ±15, mirrored around the
 			// centre lane.
@@ -279,7 +278,7 @@ public class Level21Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		// Combined wave
-		else if (timer == 40 && onoffSwitch == theVall)			// Step 40: 2 Horneys (Slingshot Horney)
+		else if (timer == 40 && onoffSwitch == true)			// Step 40: 2 Horneys (Slingshot Horney)
 		{
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(horneyGO, new Vector3(-15.0f, 0, spawnZ+10), Quaternion.Euler(0, 180, 0));
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(horneyGO, new Vector3(15.0f, 0, spawnZ+10), Quaternion.Euler(0, 180, 0));
@@ -296,7 +295,7 @@ public class Level21Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		// Combined wave
-		else if (timer == 52 && onoffSwitch == theVall)			// Step 52: 2 Horneys (Slingshot Horney)
+		else if (timer == 52 && onoffSwitch == true)			// Step 52: 2 Horneys (Slingshot Horney)
 		{
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(horneyGO, new Vector3(-15.0f, 0, spawnZ+10), Quaternion.Euler(0, 180, 0));
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(horneyGO, new Vector3(15.0f, 0, spawnZ+10), Quaternion.Euler(0, 180, 0));
@@ -322,7 +321,7 @@ public class Level21Waves : MonoBehaviour
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(versGO, new Vector3(40.0f, 0, spawnZ+6), Quaternion.Euler(0, 180, 0));
 			onoffSwitch = true;
 		}
-		else if (timer == 62 && onoffSwitch == theVall)			// Step 62: More Tentacles
+		else if (timer == 62 && onoffSwitch == true)			// Step 62: More Tentacles
 		{
 			// Two tentacles mirrored at x = ±15, placed 10 units beyond spawnZ.
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(tentacleGO, new Vector3(-15.0f, 0, spawnZ+10), Quaternion.Euler(0, 180, 0));
@@ -349,7 +348,7 @@ public class Level21Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		// Combined wave
-		else if (timer == 67 && onoffSwitch == theVall)			// Step 67: More Vers spawns
+		else if (timer == 67 && onoffSwitch == true)			// Step 67: More Vers spawns
 		{
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(versGO, new Vector3(-40.0f, 0, spawnZ+28), Quaternion.Euler(0, 180, 0));
 			spawner = (GameObject)ObjectPoolManager.CreatePooled(versGO, new Vector3(-35.0f, 0, spawnZ+4), Quaternion.Euler(0, 180, 0));
@@ -390,7 +389,7 @@ public class Level21Waves : MonoBehaviour
 		}
 		
 		// Dialog
-		else if (timer == 80 && onoffSwitch == theVall)  // Step 80: Player control is off, talk with Vers after the attack
+		else if (timer == 80 && onoffSwitch == true)  // Step 80: Player control is off, talk with Vers after the attack
 		{
 			// Closing dialog of the level. After DialogSTSP21 sets dialogEnd to 2, the timer
 			// resumes past 80, where no step matches, so no more waves spawn.

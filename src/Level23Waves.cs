@@ -68,9 +68,6 @@ public class Level23Waves : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// This local is always true, so "onoffSwitch == rightOrWrong" is just a test that
-		// onoffSwitch is true.
-		var rightOrWrong = true;
 		// The clock advances only when unpaused, and oneSecond is not refreshed while paused. So
 		// the first frame after a dialog closes counts a second at once. On the very first frame
 		// Time.time is already past 0, so timer becomes 1 immediately.
@@ -115,7 +112,7 @@ public class Level23Waves : MonoBehaviour
 			HUD.fadeIn = true;
 			onoffSwitch = true;
 		}
-		else if (timer == 4 && onoffSwitch == rightOrWrong)
+		else if (timer == 4 && onoffSwitch == true)
 		{
 			scriptP.playerControl = false;
 			dialog.talkOrExclam = 2;
@@ -147,7 +144,7 @@ public class Level23Waves : MonoBehaviour
 		}
 
 		//TENTACLES
-		else if (timer == 9 && onoffSwitch == rightOrWrong)
+		else if (timer == 9 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled(tentacleGO, new Vector3(-20, 0, spawnZ+10), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(tentacleGO, new Vector3(20, 0, spawnZ+10), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -163,7 +160,7 @@ public class Level23Waves : MonoBehaviour
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-50, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		onoffSwitch = true;
 		}
-		else if (timer == 16 && onoffSwitch == rightOrWrong)
+		else if (timer == 16 && onoffSwitch == true)
 		{
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-45, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-40, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -175,7 +172,7 @@ public class Level23Waves : MonoBehaviour
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-30, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		onoffSwitch = true;
 		}
-		else if (timer == 18 && onoffSwitch == rightOrWrong)
+		else if (timer == 18 && onoffSwitch == true)
 		{
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-25, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-20, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -187,7 +184,7 @@ public class Level23Waves : MonoBehaviour
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(-10, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		onoffSwitch = true;
 		}
-		else if (timer == 20 && onoffSwitch == rightOrWrong)
+		else if (timer == 20 && onoffSwitch == true)
 		{
 		// This step sets the switch to true instead of flipping it. The steps at 21 and 27 rely on
 		// that, so keep the two in step.
@@ -196,7 +193,7 @@ public class Level23Waves : MonoBehaviour
 		// The switch stays true here, which is what the step at 21 requires.
 		onoffSwitch = true;
 		}
-		else if (timer == 21 && onoffSwitch == rightOrWrong)
+		else if (timer == 21 && onoffSwitch == true)
 		{
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(45, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(40, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -208,7 +205,7 @@ public class Level23Waves : MonoBehaviour
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(30, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		onoffSwitch = true;
 		}
-		else if (timer == 23 && onoffSwitch == rightOrWrong)
+		else if (timer == 23 && onoffSwitch == true)
 		{
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(25, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 		spawner = ObjectPoolManager.CreatePooled(alienGO, new Vector3(20, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -225,7 +222,7 @@ public class Level23Waves : MonoBehaviour
 
 		//EGG WAVE 2
 
-		else if (timer == 27 && onoffSwitch == rightOrWrong)
+		else if (timer == 27 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled(eggGO, new Vector3(-20, -20, spawnZ+10), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(eggGO, new Vector3(15, -20, spawnZ+13), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -264,7 +261,7 @@ public class Level23Waves : MonoBehaviour
 		}
 		
 		//TENTACLES short flip switch
-		else if (timer == 37 && onoffSwitch == rightOrWrong)
+		else if (timer == 37 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled(tentacleGO, new Vector3(-50, 0, spawnZ+10), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(tentacleGO, new Vector3(50, 0, spawnZ+10), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -292,7 +289,7 @@ public class Level23Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		//FISH WAVE 1 two seconds later
-		else if (timer == 48 && onoffSwitch == rightOrWrong)
+		else if (timer == 48 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -332,7 +329,7 @@ public class Level23Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		//FISH WAVE 2 two seconds later
-		else if (timer == 52 && onoffSwitch == rightOrWrong)
+		else if (timer == 52 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -372,7 +369,7 @@ public class Level23Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		//FISH WAVE 3 two seconds later
-		else if (timer == 56 && onoffSwitch == rightOrWrong)
+		else if (timer == 56 && onoffSwitch == true)
 		{
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-40, 0, spawnZ+28), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(fishGO, new Vector3(-35, 0, spawnZ+4), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -414,7 +411,7 @@ public class Level23Waves : MonoBehaviour
 			onoffSwitch = true;
 		}
 		//END OF WAVES DIALOG
-		else if (timer == 64 && onoffSwitch == rightOrWrong)
+		else if (timer == 64 && onoffSwitch == true)
 		{
 			scriptP.playerControl = false;
 			HUD.inGame = false;

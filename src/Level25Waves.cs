@@ -90,8 +90,6 @@ public class Level25Waves : MonoBehaviour
 	
 	public void Update ()
     {   
-		// This local is always true, so "onoffSwitch == onoff" just tests that the switch is set.
-		bool onoff = true;
 		
     	// The clock advances at most once per frame and one step at a time, so every timer value
     	// is seen and no step is skipped. While paused, the clock stops, but Time.time keeps
@@ -143,7 +141,7 @@ public class Level25Waves : MonoBehaviour
    		} // if
 		
 		
-		else if (timer == 4 && onoffSwitch == onoff)
+		else if (timer == 4 && onoffSwitch == true)
    		{
 			scriptP.playerControl = false;
 			
@@ -192,7 +190,7 @@ public class Level25Waves : MonoBehaviour
 			onoffSwitch = true;	
 		} // if			
 			
-		else if (timer == 9 && onoffSwitch == onoff)
+		else if (timer == 9 && onoffSwitch == true)
    		{
 			// Second 9 sends a line of eleven enemies at x -50 to 50, 10 apart, at the spawn edge.
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO,new Vector3(-10, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -223,7 +221,7 @@ public class Level25Waves : MonoBehaviour
 		} // if
 
 
-		else if (timer == 27 && onoffSwitch == onoff)
+		else if (timer == 27 && onoffSwitch == true)
    		{
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO,new Vector3(10, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO,new Vector3(20, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -245,7 +243,7 @@ public class Level25Waves : MonoBehaviour
 		} // if
 			
 
-		else if (timer == 40 && onoffSwitch == onoff)
+		else if (timer == 40 && onoffSwitch == true)
    		{
 			// Seconds 40 to 47 alternate left-half lines (x -40 to -10) and right-half lines (x 10
 			// to 40) 5 apart, with a spread wave and ants in between.
@@ -271,7 +269,7 @@ public class Level25Waves : MonoBehaviour
 		} // if
 			
 
-		else if (timer == 42 && onoffSwitch == onoff)
+		else if (timer == 42 && onoffSwitch == true)
    		{
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(10, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(15, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -307,7 +305,7 @@ public class Level25Waves : MonoBehaviour
 			onoffSwitch = true;
 		} // if
 			
-		else if (timer == 45 && onoffSwitch == onoff)
+		else if (timer == 45 && onoffSwitch == true)
    		{
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(-40, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(-35, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -332,7 +330,7 @@ public class Level25Waves : MonoBehaviour
  		} // if
 	
 		
-		else if (timer == 47 && onoffSwitch == onoff)
+		else if (timer == 47 && onoffSwitch == true)
    		{
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(-40, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(-35, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -362,7 +360,7 @@ public class Level25Waves : MonoBehaviour
 			onoffSwitch = true;	
 		} // if
 
-		else if (timer == 49 && onoffSwitch == onoff)						
+		else if (timer == 49 && onoffSwitch == true)						
    		{
 			spawner = ObjectPoolManager.CreatePooled(eggGO,new Vector3(-61, -20, spawnZ +10), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(eggGO,new Vector3(46, -20, spawnZ +34), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -393,7 +391,7 @@ public class Level25Waves : MonoBehaviour
   		} // if
 
 		
-		else if (timer == 52 && onoffSwitch == onoff)
+		else if (timer == 52 && onoffSwitch == true)
    		{
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO,new Vector3(-40, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(bunnyBGO,new Vector3(-35, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -419,7 +417,7 @@ public class Level25Waves : MonoBehaviour
   		} // if
 			
 			
-		else if (timer == 56 && onoffSwitch == onoff)
+		else if (timer == 56 && onoffSwitch == true)
    		{
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(-40, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
 			spawner = ObjectPoolManager.CreatePooled(alienGO,new Vector3(-35, 0, spawnZ), Quaternion.Euler(0, 180, 0)) as GameObject;
@@ -442,7 +440,7 @@ public class Level25Waves : MonoBehaviour
 			onoffSwitch = true;
 		} // if
 		
-		else if (timer > 69 && bossa.life <= 0 && onoffSwitch == onoff)
+		else if (timer > 69 && bossa.life <= 0 && onoffSwitch == true)
    		{
 			// Jumping to 5000 leaves the wave range entirely. The clock then runs five more
 			// seconds, which gives a pause before the closing dialog at 5005.

@@ -29,11 +29,10 @@ public class SSBullet : MonoBehaviour
 
   public virtual void Update()
   {
-    bool flag = true;
     this.tr.position = this.tr.position + this.tr.forward*this.bulletSpeed*Time.deltaTime;
     // In the last 3 units before the limit the collider turns off, so hits are not registered near
     // the screen edge.
-    if ((!(this.tr.position.z <= this.heightLimit - 3) && ((Component)this).collider.enabled == flag)) ((Component)this).collider.enabled = false;
+    if ((!(this.tr.position.z <= this.heightLimit - 3) && ((Component)this).collider.enabled == true)) ((Component)this).collider.enabled = false;
     // Returning to the pool at the limit frees the bullet for reuse.
     if (!(this.tr.position.z < this.heightLimit)) ObjectPoolManager.DestroyPooled(((Component)this.tr).gameObject);
   }

@@ -77,7 +77,6 @@ public class scriptBossB : MonoBehaviour
 
     public void Update()
     {
-        bool a = true;
 
         // The sway runs every frame in every state, including after the descent, and acts in local
         // space on z. Speed is sin(3t)*5, so the offset swings about ±5/3 ≈ 1.67 units around the
@@ -103,7 +102,7 @@ public class scriptBossB : MonoBehaviour
         }
 
         //this block sidesteps boss until max lateral is hit
-        if (idle == a && !attackA && !attackB && !attackC)
+        if (idle == true && !attackA && !attackB && !attackC)
         {
             // While idle, the boss sidesteps until nextAttack passes, then enters whichever attack
             // whichAttack names.
@@ -124,7 +123,7 @@ public class scriptBossB : MonoBehaviour
                     if (horMove >= lateralMoveMax)
                         horMoveMax = true;
                 }
-                if (horMoveMax == a)
+                if (horMoveMax == true)
                 {
                     if (horMove > -lateralMoveMax)
                         horMove -= 7 * bossSpeed * Time.deltaTime;
@@ -154,7 +153,7 @@ public class scriptBossB : MonoBehaviour
                 idle = false;
             }
         }
-        else if (idle != a && attackA == a && attackB != a && attackC != a)
+        else if (!idle && attackA == true && !attackB && !attackC)
         {
             // The volley blocks are separate ifs, but each one pushes nextAttack into the future,
             // so at most one volley fires per frame. attackDone counts the volleys already fired
@@ -217,7 +216,7 @@ public class scriptBossB : MonoBehaviour
                 attackDone = 0;
             }
         }
-        else if (idle != a && attackA != a && attackB == a && attackC != a)
+        else if (!idle && !attackA && attackB == true && !attackC)
         {
             if (Time.time >= nextAttack && attackDone == 0)
             {
@@ -274,7 +273,7 @@ public class scriptBossB : MonoBehaviour
                 attackDone = 0;
             }
         }
-        else if (idle != a && attackA != a && attackB != a && attackC == a)
+        else if (!idle && !attackA && !attackB && attackC == true)
         {
             // Attack C repeats attack B's side fans and attack A's middle fan, alternating four
             // times. It uses a shorter spacing of nextAttackRate / 25 = 0.2 s.

@@ -144,14 +144,13 @@ public class scriptSceneManager : MonoBehaviour
 	// VARIOUS FUNCTIONS THROUGHOUT GAME ARE CALLD FROM THIS UPDATE
 	public virtual void  Update (){
 
-		bool True = true;
 		
 		// Update GUI. 
 		guiMoney.text = (string.Empty + money);
 		
 		// A hurt request is consumed in the same frame, so setting hurt twice before one Update
 		// costs only one life.
-		if (hurt == True)
+		if (hurt == true)
 		{
 			// Both counters drop together so this script and scriptPlayer agree; each hurt hides
 			// exactly one skull, the one whose number is one above the new count (for example
@@ -246,7 +245,7 @@ public class scriptSceneManager : MonoBehaviour
 				
 			}
 		}
-		else if (levelFinish == True && Time.time > waitASec)
+		else if (levelFinish == true && Time.time > waitASec)
 		{
 			// Runs every frame while levelFinish stays true and the wait has passed, so GameOver
 			// can be started more than once.
