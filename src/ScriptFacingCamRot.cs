@@ -12,12 +12,12 @@ public class scriptFacingCamRot : MonoBehaviour
 
   public virtual void Start()
   {
-    this.iniRot = ((Component)this).transform.rotation;
+    this.iniRot = this.transform.rotation;
   }
 
   public virtual void LateUpdate()
   {
-    ((Component)this).transform.rotation = this.iniRot;
+    this.transform.rotation = this.iniRot;
   }
 
   public virtual void Main()

@@ -45,33 +45,29 @@ public class aniBullet : MonoBehaviour
 
   public virtual void UpdateSprite()
   {
-    Vector2[] vector2Array = new Vector2[4];
-    Vector2 vector2;
-    vector2 = default(Vector2);
-    Vector2 vector22;
-    vector22 = default(Vector2);
-    int num;
-    num = default(int);
-    int num2;
-    num2 = default(int);
+    Vector2[] uv = new Vector2[4];
+    Vector2 uvMin = new Vector2();
+    Vector2 uvMax = new Vector2();
+    int col = 0;
+    int row = 0;
     // Frames run left to right along a row: with 4 columns, frame 5 is column 1 of row 1.
-    num = this.currentFrame%this.spriteDimensions.columns;
-    num2 = this.currentFrame/this.spriteDimensions.columns;
-    vector2.x = (float)this.spriteDimensions.frameWidth*(float)num;
+    col = this.currentFrame%this.spriteDimensions.columns;
+    row = this.currentFrame/this.spriteDimensions.columns;
+    uvMin.x = this.spriteDimensions.frameWidth*col;
     // Rows are taken 6 to 7 frame heights down from the top, one row above the shock wave's.
-    vector2.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 6);
-    vector22.x = (float)this.spriteDimensions.frameWidth*(float)(num + 1);
-    vector22.y = (float)this.spriteDimensions.frameHeight*(float)(num2 + 7);
+    uvMin.y = this.spriteDimensions.frameHeight*(row + 6);
+    uvMax.x = this.spriteDimensions.frameWidth*(col + 1);
+    uvMax.y = this.spriteDimensions.frameHeight*(row + 7);
     // UVs are flipped from top-down pixel rows to bottom-up texture space; corners 0 to 3 go
     // bottom-left, top-left, bottom-right, top-right to match the quad.
-    vector2Array[0] = new Vector2(vector2.x/this.textureSize.x, (this.textureSize.y - vector22.y)/this.textureSize.y);
-    vector2Array[1] = new Vector2(vector2.x/this.textureSize.x, (this.textureSize.y - vector2.y)/this.textureSize.y);
-    vector2Array[3] = new Vector2(vector22.x/this.textureSize.x, (this.textureSize.y - vector2.y)/this.textureSize.y);
-    vector2Array[2] = new Vector2(vector22.x/this.textureSize.x, (this.textureSize.y - vector22.y)/this.textureSize.y);
-    this.mesh.uv = vector2Array;
+    uv[0] = new Vector2(uvMin.x/this.textureSize.x, (this.textureSize.y - uvMax.y)/this.textureSize.y);
+    uv[1] = new Vector2(uvMin.x/this.textureSize.x, (this.textureSize.y - uvMin.y)/this.textureSize.y);
+    uv[3] = new Vector2(uvMax.x/this.textureSize.x, (this.textureSize.y - uvMin.y)/this.textureSize.y);
+    uv[2] = new Vector2(uvMax.x/this.textureSize.x, (this.textureSize.y - uvMax.y)/this.textureSize.y);
+    this.mesh.uv = uv;
     this.currentFrame++;
     // A one-shot animation returns to the pool after its last frame; otherwise it loops.
-    if (this.currentFrame >= this.spriteDimensions.frameCount) if (this.oneShot) ObjectPoolManager.DestroyPooled(((Component)((Component)this).transform).gameObject); else this.currentFrame = 0;
+    if (this.currentFrame >= this.spriteDimensions.frameCount) if (this.oneShot) ObjectPoolManager.DestroyPooled(this.transform.gameObject); else this.currentFrame = 0;
   }
 
   public virtual void LateUpdate()

@@ -18,7 +18,7 @@ public class scriptSol : MonoBehaviour
     this.offset += this.speed*Time.deltaTime*10/70;
     // Wraps back to zero once past 1; the texture repeats, so the jump is not visible.
     if (!(this.offset <= 1)) this.offset = 0;
-    ((Component)this).renderer.material.mainTextureOffset = new Vector2(this.offset, 0);
+    this.renderer.material.mainTextureOffset = new Vector2(this.offset, 0);
   }
 
   public virtual void Main()
